@@ -1,0 +1,32 @@
+using System.IO;
+
+namespace RuralSystem.Common
+{
+    class Access
+    {
+        /// <summary>
+        /// Returns true only when the file opens for read and write with no sharing; the handle is
+        /// closed right away. Any IOException, such as a missing or locked file, gives false.
+        /// </summary>
+        public static bool IsAccessAble(string path)
+        {
+            FileStream stream = null;
+
+            try
+            {
+                stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            finally
+            {
+                if (stream != null)
+                    stream.Close();
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace RuralSystem.Management
+{
+    public class FileManager
+    {
+        /// <summary>
+        /// Creates the directory and an empty file when they are missing, so a first run reads
+        /// empty content rather than throwing. The caller owns the returned reader and must dispose
+        /// it.
+        /// </summary>
+        public static StreamReader ReadFile(string directory, string fileName)
+        {
+            Console.WriteLine("Directory : " + directory);
+            Console.WriteLine("File name : " + fileName);
+            DirectoryInfo dirInfo = new DirectoryInfo(directory);
+            if (!dirInfo.Exists)
+            {
+                Directory.CreateDirectory(directory);
+            }
+            FileInfo fileInfo = new FileInfo(directory + @"\" + fileName);
+            if (!fileInfo.Exists)
+            {
+                File.Create(directory + @"\" + fileName).Close();
+            }
+            // Encoding.Default is the system ANSI code page, while WriteFile writes UTF-8. Text
+            // outside ASCII may not survive a round trip.
+            StreamReader ReadGradeData = new StreamReader(directory + @"\" + fileName, Encoding.Default);
+            return ReadGradeData;
+        }
+        public static void WriteFile(string directory, string fileName, string data)
+        {
+            try
+            {
+                // false overwrites the file. An IOException, for example from a file locked by
+                // another program, is shown to the user instead of being thrown.
+                using (StreamWriter writer = new StreamWriter(directory + @"\" + fileName, false))
+                {
+                    writer.Write(data);
+                    writer.Close();
+                }
+            }
+            catch (IOException ex)
+            {
+                Console.WriteLine(ex.Message);
+                MessageBox.Show("현재 파일이 열려 있으므로 수정할 수 없습니다.", "저장 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+    }
+}
