@@ -8,10 +8,8 @@ using System.Drawing;
 using RuralSystem.Forms;
 using RuralSystem.MVC.Trainees;
 using RuralSystem.MVC.Meal;
-using static RuralSystem.Forms.Form_CalendarPopup;
 using System.Linq;
 using RuralSystem.Data.Response;
-using RuralSystem.Data.Reconsitution;
 
 namespace RuralSystem
 {

@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using RuralSystem.Data;
-using RuralSystem.Data.Exception;
 using RuralSystem.Data.Response;
 using RuralSystem.DataUtil;
 using RuralSystem.Management;
@@ -9,7 +8,6 @@ using RuralSystem.MVC.Home;
 using RuralSystem.MVC.Meal;
 using RuralSystem.MVC.Students;
 using RuralSystem.MVC.Trainees;
-using RuralSystem.Packet.Receive;
 using RuralSystem.Web;
 using System.Drawing.Text;
 using System.Net.Http;

@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
-using RuralSystem.Control.View;
 using RuralSystem.Data;
 using RuralSystem.Data.Response;
 using RuralSystem.DataUtil;
-using RuralSystem.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

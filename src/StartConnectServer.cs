@@ -1,9 +1,6 @@
 using Newtonsoft.Json;
 using RuralSystem.DataUtil;
-using RuralSystem.HardwareUtil;
 using RuralSystem.Management;
-using RuralSystem.Packet;
-using RuralSystem.Properties;
 using RuralSystem.Web;
 using System;
 using System.IO;

@@ -1,0 +1,7 @@
+namespace RuralSystem.Data
+{
+    /// <summary>
+    /// Called when the device scheduler has changed the power schedule.
+    /// </summary>
+    public delegate void HardwareControlSetup();
+}

@@ -1,0 +1,7 @@
+namespace RuralSystem.MVC.Meal
+{
+    public interface ICafeteriaView
+    {
+        void UpdateView(object list);
+    }
+}

@@ -1,0 +1,7 @@
+namespace RuralSystem.MVC.Students
+{
+    public interface ISignLecureOfStudent
+    {
+        void UpdateView(object list);
+    }
+}

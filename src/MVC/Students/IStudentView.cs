@@ -1,0 +1,7 @@
+namespace RuralSystem.MVC.Students
+{
+    public interface IStudentView
+    {
+        void UpdateView(object list);
+    }
+}

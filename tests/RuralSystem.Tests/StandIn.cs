@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RuralServer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RuralSystem.Tests
+{
+    /// <summary>
+    /// A fresh stand-in server on a free loopback port, with the client pointed at it.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public Server Server { get; }
+
+        public StandIn()
+        {
+            Server = new Server(0);
+            Server.Start();
+            SuperData.ServerURL = Server.URL;
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+
+    /// <summary>
+    /// Runs an action and closes every modal window (message box or dialog) that opens meanwhile,
+    /// so that no test stops on one. Returns what each showed: its title, then its message.
+    /// </summary>
+    public static class Dialogs
+    {
+        public static List<string> Closing(Action act, Func<Form, bool> answer = null)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    shown.Add(form.Text + (text != null ? ": " + text.GetValue(form) : ""));
+                    if (answer == null || !answer(form))
+                        form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return shown;
+        }
+    }
+}
