@@ -264,6 +264,8 @@ namespace RuralSystem.Forms {
                         switch (res2.StatusCode) {
                             case System.Net.HttpStatusCode.OK:
                                 string resValue = new StreamReader(res1.GetResponseStream()).ReadToEnd();
+                                // Mono holds a connection until its reply is closed, and the reload below would wait for a third.
+                                res1.Close();
                                 Console.WriteLine("[Response] " + URL_schedule + " : " + resValue);
                                 this.timelineList = JSONUtil.ParseJSONToListObject<Timeline>(resValue, Timeline.GetKey(), null);
                                 Console.WriteLine("nowSelectGridIndex : " + nowSelectGridIndex);
@@ -319,6 +321,8 @@ namespace RuralSystem.Forms {
                         switch (res2.StatusCode) {
                             case System.Net.HttpStatusCode.OK:
                                 string resValue = new StreamReader(res1.GetResponseStream()).ReadToEnd();
+                                // Mono holds a connection until its reply is closed, and the reload below would wait for a third.
+                                res1.Close();
                                 Console.WriteLine("[Response] " + URL_schedule + " : " + resValue);
                                 this.timelineList = JSONUtil.ParseJSONToListObject<Timeline>(resValue, Timeline.GetKey(), null);
                                 UpdateView();
@@ -371,11 +375,11 @@ namespace RuralSystem.Forms {
             }
             else {
                 this.Upload_DataGridView.Columns["Index"].Visible = false;
-                this.Upload_DataGridView.Columns["lunch"].Visible = false;
+                this.Upload_DataGridView.Columns["Lunch"].Visible = false;
 
-                this.Upload_DataGridView.Columns["order"].HeaderCell.Value = "순서";
+                this.Upload_DataGridView.Columns["Order"].HeaderCell.Value = "순서";
 
-                this.Upload_DataGridView.Columns["order"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                this.Upload_DataGridView.Columns["Order"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
                 this.Upload_DataGridView.Columns["PrivateTemplate"].HeaderCell.Value = "테마";
                 this.Upload_DataGridView.Columns["PrivateTemplate"].Visible = true;
@@ -384,7 +388,7 @@ namespace RuralSystem.Forms {
                 // Codes 0 to 7 map to fixed theme names. Any other code, or a null, is shown as it
                 // stands in the theme column.
                 for (int i = 0; i < Upload_DataGridView.Rows.Count; i++) {
-                    var obj = this.Upload_DataGridView["template", i].Value;
+                    var obj = this.Upload_DataGridView["Template", i].Value;
                     if (obj != null) {
                         switch (obj as String) {
                             case "0":
@@ -412,21 +416,21 @@ namespace RuralSystem.Forms {
                                 this.Upload_DataGridView["PrivateTemplate", i].Value = "노을";
                                 break;
                             default:
-                                this.Upload_DataGridView["PrivateTemplate", i].Value = this.Upload_DataGridView["template", i].Value;
+                                this.Upload_DataGridView["PrivateTemplate", i].Value = this.Upload_DataGridView["Template", i].Value;
                                 break;
                         }
                     }
                     else {
-                        this.Upload_DataGridView["PrivateTemplate", i].Value = this.Upload_DataGridView["template", i].Value;
+                        this.Upload_DataGridView["PrivateTemplate", i].Value = this.Upload_DataGridView["Template", i].Value;
                     }
 
                 }
                 // The raw code column is hidden only after every row has been copied into the
                 // theme column.
-                this.Upload_DataGridView.Columns["template"].Visible = false;
+                this.Upload_DataGridView.Columns["Template"].Visible = false;
 
-                this.Upload_DataGridView.Columns["message"].HeaderCell.Value = "상단 메세지";
-                this.Upload_DataGridView.Columns["message2"].HeaderCell.Value = "하단 메세지";
+                this.Upload_DataGridView.Columns["Message"].HeaderCell.Value = "상단 메세지";
+                this.Upload_DataGridView.Columns["Message2"].HeaderCell.Value = "하단 메세지";
             }
 
             // If the saved index is past the last row, or the grid is empty, selection throws. The
