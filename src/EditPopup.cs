@@ -123,9 +123,9 @@ namespace RuralSystem
 
                 this.Target_DataGridView.Columns["Order"].HeaderCell.Value = "순서";
                 this.Target_DataGridView.Columns["Order"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                this.Target_DataGridView.Columns["message"].HeaderCell.Value = "메세지";
+                this.Target_DataGridView.Columns["Message"].HeaderCell.Value = "메세지";
                 this.Target_DataGridView.Columns["Index"].Visible = false;
-                this.Target_DataGridView.Columns["template"].Visible = false;
+                this.Target_DataGridView.Columns["Template"].Visible = false;
                 this.Target_DataGridView.Columns["PrivateTemplate"].HeaderCell.Value = "템플릿 선택";
                 this.Target_DataGridView.Columns["PrivateTemplate"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
@@ -239,7 +239,7 @@ namespace RuralSystem
                     // FormatException here.
                     newTimeline.Index = int.Parse(Target_DataGridView["Index", 0].Value.ToString());
                     newTimeline.Order = int.Parse(Target_DataGridView["Order", 0].Value.ToString());
-                    newTimeline.Message = Target_DataGridView["message", 0].Value.ToString();
+                    newTimeline.Message = Target_DataGridView["Message", 0].Value.ToString();
                     newTimeline.PrivateTemplate = Target_DataGridView["PrivateTemplate", 0].Value.ToString();
                     // Template codes follow the combo box order set in the constructor: item n
                     // maps to "n", so both lists must stay in step. Any other text, such as an
@@ -271,7 +271,7 @@ namespace RuralSystem
                             newTimeline.Template = "7";
                             break;
                         default:
-                            newTimeline.Template = Target_DataGridView["template", 0].Value.ToString();
+                            newTimeline.Template = Target_DataGridView["Template", 0].Value.ToString();
                             break;
                     }
 

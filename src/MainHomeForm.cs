@@ -167,15 +167,15 @@ namespace RuralSystem
                             Home_DataGridView_Hardware.ReadOnly = true;
                             if (Home_DataGridView_Hardware.Columns["Name"] != null)
                                 Home_DataGridView_Hardware.Columns["Name"].HeaderCell.Value = "하드웨어 식별자";
-                            if (Home_DataGridView_Hardware.Columns["ip"] != null)
-                                Home_DataGridView_Hardware.Columns["ip"].HeaderCell.Value = "IP 주소";
+                            if (Home_DataGridView_Hardware.Columns["IP"] != null)
+                                Home_DataGridView_Hardware.Columns["IP"].HeaderCell.Value = "IP 주소";
 
                             // Super users see MAC address and power state. "on" and "off" become
                             // Korean words, and any other state text is shown unchanged.
                             if (SUPER_USER)
                             {
-                                if (Home_DataGridView_Hardware.Columns["mac"] != null)
-                                    Home_DataGridView_Hardware.Columns["mac"].HeaderCell.Value = "MAC 물리 주소";
+                                if (Home_DataGridView_Hardware.Columns["Mac"] != null)
+                                    Home_DataGridView_Hardware.Columns["Mac"].HeaderCell.Value = "MAC 물리 주소";
                                 if(Home_DataGridView_Hardware.Columns["State"] != null)
                                 {
                                     Home_DataGridView_Hardware.Columns["State"].HeaderCell.Value = "전원 상태";
@@ -205,8 +205,8 @@ namespace RuralSystem
                             else
                             {
                                 // These two lines have no null check, so the bound hardware type
-                                // must expose both mac and State columns.
-                                Home_DataGridView_Hardware.Columns["mac"].Visible = false;
+                                // must expose both Mac and State columns.
+                                Home_DataGridView_Hardware.Columns["Mac"].Visible = false;
                                 Home_DataGridView_Hardware.Columns["State"].Visible = false;
                             }
                         }
@@ -330,20 +330,20 @@ namespace RuralSystem
 
                             Home_DataGridView_MovieSchedule.MultiSelect = false;
                             Home_DataGridView_MovieSchedule.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                            Home_DataGridView_MovieSchedule.Columns["index"].Visible = false;
+                            Home_DataGridView_MovieSchedule.Columns["Index"].Visible = false;
 
-                            Home_DataGridView_MovieSchedule.Columns["order"].HeaderCell.Value = "순번";
-                            Home_DataGridView_MovieSchedule.Columns["order"].AutoSizeMode =
+                            Home_DataGridView_MovieSchedule.Columns["Order"].HeaderCell.Value = "순번";
+                            Home_DataGridView_MovieSchedule.Columns["Order"].AutoSizeMode =
                                 DataGridViewAutoSizeColumnMode.AllCells;
 
-                            Home_DataGridView_MovieSchedule.Columns["template"].Visible = false;
+                            Home_DataGridView_MovieSchedule.Columns["Template"].Visible = false;
                             Home_DataGridView_MovieSchedule.Columns["PrivateTemplate"].HeaderCell.Value = "테마";
                             Home_DataGridView_MovieSchedule.Columns["PrivateTemplate"].AutoSizeMode =
                                 DataGridViewAutoSizeColumnMode.AllCells;
 
                             Home_DataGridView_MovieSchedule.Columns["Message"].HeaderCell.Value = "상단 메세지";
                             Home_DataGridView_MovieSchedule.Columns["Message2"].HeaderCell.Value = "하단 메세지";
-                            Home_DataGridView_MovieSchedule.Columns["lunch"].Visible = false;
+                            Home_DataGridView_MovieSchedule.Columns["Lunch"].Visible = false;
 
                             for (int i = 0; i < Home_DataGridView_MovieSchedule.Rows.Count; i++)
                             {
@@ -381,7 +381,7 @@ namespace RuralSystem
                                         break;
                                     default:
                                         Home_DataGridView_MovieSchedule["PrivateTemplate", i].Value =
-                                            Home_DataGridView_MovieSchedule["template", i].Value;
+                                            Home_DataGridView_MovieSchedule["Template", i].Value;
                                         break;
                                 }
                             }

@@ -91,14 +91,14 @@ namespace RuralSystem
             }
             else if(type == typeof(Timeline))
             {
-                // Timeline data must expose index and Template. The other columns are optional.
-                Preview_DataGridView.Columns["index"].Visible = false;
-                if (Preview_DataGridView.Columns["order"] != null)
+                // Timeline data must expose Index and Template. The other columns are optional.
+                Preview_DataGridView.Columns["Index"].Visible = false;
+                if (Preview_DataGridView.Columns["Order"] != null)
                 {
-                    Preview_DataGridView.Columns["order"].HeaderCell.Value = "순번";
+                    Preview_DataGridView.Columns["Order"].HeaderCell.Value = "순번";
                     // AllCells sizes short columns to their content and leaves the remaining width
                     // to the grid's Fill mode.
-                    Preview_DataGridView.Columns["order"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                    Preview_DataGridView.Columns["Order"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 }
                 Preview_DataGridView.Columns["Template"].Visible = false;
                 if (Preview_DataGridView.Columns["PrivateTemplate"] != null)
