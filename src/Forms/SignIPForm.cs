@@ -83,14 +83,16 @@ namespace RuralSystem.Forms
                     }
 
                     OnAccount();
-                    Dispose();
+                    // Close rather than Dispose: under Mono a modal form disposed from its own
+                    // button click leaves its owner deaf to the mouse.
+                    Close();
                 }
             }, null);
         }
 
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
     }
 }
