@@ -105,6 +105,19 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void RemovingDeletesTheSelectedEntryAfterConfirmation()
+        {
+            TimelineEditorForm form = Editor(1);
+            Dialogs.Closing(() => Click(form, "Upload_Button_Remove_Click"), popup =>
+            {
+                Click(popup, "Button_OK_Click");
+                return true;
+            });
+            Assert.Equal(new[] { "1가", "2다" }, Messages());
+            Assert.Equal(2, Grid(form).Rows.Count);
+        }
+
+        [Fact]
         public void UpAndDownSwapTheSelectedEntryWithItsNeighbour()
         {
             TimelineEditorForm form = Editor(2);
