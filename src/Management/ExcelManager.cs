@@ -463,7 +463,7 @@ namespace RuralSystem.Management
                 // Releasing the runtime wrapper lets the Excel process exit once all references
                 // are gone. Setting obj to null changes only this local copy, not the caller's
                 // variable.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (obj != null && System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)
