@@ -529,12 +529,12 @@ namespace RuralSystem
 
             // Runs whether the user answered Yes or No, so declining the confirmation closes the
             // dialog without handing anything to the caller.
-            this.Dispose(true);
+            this.Close();
         }
 
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
-            this.Dispose(true);
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)

@@ -226,10 +226,10 @@ namespace RuralSystem
                     newLecture.ClassCd = ClassCode;
 
                     Console.WriteLine(newLecture);
-                    // The handler runs before Dispose, while the grid and its values still exist.
+                    // The handler runs before Close, while the grid and its values still exist.
                     // The return skips the DataSource handoff at the end.
                     this.OnEditDataHandler(newLecture);
-                    Dispose();
+                    Close();
                     return;
                 }
                 else if(type == typeof(Timeline))
@@ -277,13 +277,13 @@ namespace RuralSystem
 
                     Console.WriteLine("OnEditDataHandler : " + newTimeline.Template);
                     this.OnEditDataHandler(newTimeline);
-                    Dispose();
+                    Close();
                     return;
                 }
             }
             Console.WriteLine(Target_DataGridView.DataSource);
             this.OnEditDataHandler(Target_DataGridView.DataSource);
-            Dispose();
+            Close();
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace RuralSystem
         /// </summary>
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
     }
 }

@@ -174,14 +174,14 @@ namespace RuralSystem
             // The whole data source goes to the handler, not just the selected rows, so every
             // previewed record is passed.
             OnRemoveDataHandler(Preview_DataGridView.DataSource);
-            // The dialog is disposed only after the handler has returned.
-            Dispose(true);
+            // The dialog is closed only after the handler has returned.
+            Close();
         }
 
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
             // Cancel closes the dialog without calling the handler.
-            Dispose(true);
+            Close();
         }
     }
 }
