@@ -109,6 +109,21 @@ namespace RuralSystem
             this.Button_RFID_Attendance = new System.Windows.Forms.Button();
             this.Tab_Lecture = new System.Windows.Forms.TabPage();
             this.Trainees_TabControl = new System.Windows.Forms.TabControl();
+            this.SubTab_TimeTable = new System.Windows.Forms.TabPage();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.ComboBox_Sort_Tra_1 = new System.Windows.Forms.ComboBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.Button_Sort_Tra_1_Down = new System.Windows.Forms.Button();
+            this.Trainees_1_ComboBox_Search = new System.Windows.Forms.ComboBox();
+            this.Button_Sort_Tra_1_Up = new System.Windows.Forms.Button();
+            this.Trainees_1_Button_All_Search = new System.Windows.Forms.Button();
+            this.Trainees_1_Button_Search = new System.Windows.Forms.Button();
+            this.label9 = new System.Windows.Forms.Label();
+            this.Trainees_1_Button_Remove = new System.Windows.Forms.Button();
+            this.Trainees_1_Button_Save = new System.Windows.Forms.Button();
+            this.Trainees_1_Button_Add = new System.Windows.Forms.Button();
+            this.label2 = new System.Windows.Forms.Label();
+            this.Trainees_1_DataGridView_TimeTable = new System.Windows.Forms.DataGridView();
             this.SubTab_InfoLecture = new System.Windows.Forms.TabPage();
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.ComboBox_Sort_Tra_2 = new System.Windows.Forms.ComboBox();
@@ -209,6 +224,9 @@ namespace RuralSystem
             this.groupBox13.SuspendLayout();
             this.Tab_Lecture.SuspendLayout();
             this.Trainees_TabControl.SuspendLayout();
+            this.SubTab_TimeTable.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Trainees_1_DataGridView_TimeTable)).BeginInit();
             this.SubTab_InfoLecture.SuspendLayout();
             this.groupBox12.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Trainees_2_DataGridView_Lecture)).BeginInit();
@@ -864,11 +882,180 @@ namespace RuralSystem
             // 
             this.Trainees_TabControl.Controls.Add(this.SubTab_InfoLecture);
             this.Trainees_TabControl.Controls.Add(this.SubTab_InfoTeacher);
+            this.Trainees_TabControl.Controls.Add(this.SubTab_TimeTable);
             this.Trainees_TabControl.Location = new System.Drawing.Point(15, 15);
             this.Trainees_TabControl.Name = "Trainees_TabControl";
             this.Trainees_TabControl.SelectedIndex = 0;
             this.Trainees_TabControl.Size = new System.Drawing.Size(1200, 600);
             this.Trainees_TabControl.TabIndex = 0;
+            // 
+            // SubTab_TimeTable
+            // 
+            this.SubTab_TimeTable.BackColor = System.Drawing.Color.DarkGray;
+            this.SubTab_TimeTable.Controls.Add(this.groupBox10);
+            this.SubTab_TimeTable.Location = new System.Drawing.Point(4, 22);
+            this.SubTab_TimeTable.Name = "SubTab_TimeTable";
+            this.SubTab_TimeTable.Padding = new System.Windows.Forms.Padding(3);
+            this.SubTab_TimeTable.Size = new System.Drawing.Size(1192, 574);
+            this.SubTab_TimeTable.TabIndex = 0;
+            this.SubTab_TimeTable.Text = "시간표 관리";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.BackColor = System.Drawing.Color.DarkGray;
+            this.groupBox10.Controls.Add(this.ComboBox_Sort_Tra_1);
+            this.groupBox10.Controls.Add(this.label15);
+            this.groupBox10.Controls.Add(this.Button_Sort_Tra_1_Down);
+            this.groupBox10.Controls.Add(this.Trainees_1_ComboBox_Search);
+            this.groupBox10.Controls.Add(this.Button_Sort_Tra_1_Up);
+            this.groupBox10.Controls.Add(this.Trainees_1_Button_All_Search);
+            this.groupBox10.Controls.Add(this.Trainees_1_Button_Search);
+            this.groupBox10.Controls.Add(this.label9);
+            this.groupBox10.Controls.Add(this.Trainees_1_Button_Remove);
+            this.groupBox10.Controls.Add(this.Trainees_1_Button_Save);
+            this.groupBox10.Controls.Add(this.Trainees_1_Button_Add);
+            this.groupBox10.Controls.Add(this.label2);
+            this.groupBox10.Controls.Add(this.Trainees_1_DataGridView_TimeTable);
+            this.groupBox10.ForeColor = System.Drawing.Color.White;
+            this.groupBox10.Location = new System.Drawing.Point(10, 15);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Padding = new System.Windows.Forms.Padding(5);
+            this.groupBox10.Size = new System.Drawing.Size(1175, 550);
+            this.groupBox10.TabIndex = 5;
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "전체 시간표";
+            // 
+            // ComboBox_Sort_Tra_1
+            // 
+            this.ComboBox_Sort_Tra_1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ComboBox_Sort_Tra_1.FormattingEnabled = true;
+            this.ComboBox_Sort_Tra_1.Location = new System.Drawing.Point(498, 24);
+            this.ComboBox_Sort_Tra_1.Name = "ComboBox_Sort_Tra_1";
+            this.ComboBox_Sort_Tra_1.Size = new System.Drawing.Size(121, 20);
+            this.ComboBox_Sort_Tra_1.TabIndex = 23;
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(458, 27);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(29, 12);
+            this.label15.TabIndex = 22;
+            this.label15.Text = "정렬";
+            // 
+            // Button_Sort_Tra_1_Down
+            // 
+            this.Button_Sort_Tra_1_Down.ForeColor = System.Drawing.Color.Blue;
+            this.Button_Sort_Tra_1_Down.Location = new System.Drawing.Point(712, 18);
+            this.Button_Sort_Tra_1_Down.Name = "Button_Sort_Tra_1_Down";
+            this.Button_Sort_Tra_1_Down.Size = new System.Drawing.Size(75, 31);
+            this.Button_Sort_Tra_1_Down.TabIndex = 1;
+            this.Button_Sort_Tra_1_Down.Text = "내림차순";
+            this.Button_Sort_Tra_1_Down.UseVisualStyleBackColor = true;
+            this.Button_Sort_Tra_1_Down.Click += new System.EventHandler(this.Button_Sort_Tra_1_Down_Click);
+            // 
+            // Trainees_1_ComboBox_Search
+            // 
+            this.Trainees_1_ComboBox_Search.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Trainees_1_ComboBox_Search.FormattingEnabled = true;
+            this.Trainees_1_ComboBox_Search.Location = new System.Drawing.Point(110, 24);
+            this.Trainees_1_ComboBox_Search.Name = "Trainees_1_ComboBox_Search";
+            this.Trainees_1_ComboBox_Search.Size = new System.Drawing.Size(121, 20);
+            this.Trainees_1_ComboBox_Search.TabIndex = 21;
+            // 
+            // Button_Sort_Tra_1_Up
+            // 
+            this.Button_Sort_Tra_1_Up.ForeColor = System.Drawing.Color.Red;
+            this.Button_Sort_Tra_1_Up.Location = new System.Drawing.Point(631, 18);
+            this.Button_Sort_Tra_1_Up.Name = "Button_Sort_Tra_1_Up";
+            this.Button_Sort_Tra_1_Up.Size = new System.Drawing.Size(75, 31);
+            this.Button_Sort_Tra_1_Up.TabIndex = 0;
+            this.Button_Sort_Tra_1_Up.Text = "오름차순";
+            this.Button_Sort_Tra_1_Up.UseVisualStyleBackColor = true;
+            this.Button_Sort_Tra_1_Up.Click += new System.EventHandler(this.Button_Sort_Tra_1_Up_Click);
+            // 
+            // Trainees_1_Button_All_Search
+            // 
+            this.Trainees_1_Button_All_Search.ForeColor = System.Drawing.Color.Black;
+            this.Trainees_1_Button_All_Search.Location = new System.Drawing.Point(973, 23);
+            this.Trainees_1_Button_All_Search.Name = "Trainees_1_Button_All_Search";
+            this.Trainees_1_Button_All_Search.Size = new System.Drawing.Size(189, 24);
+            this.Trainees_1_Button_All_Search.TabIndex = 20;
+            this.Trainees_1_Button_All_Search.Text = "모든 시간표 정보 검색";
+            this.Trainees_1_Button_All_Search.UseVisualStyleBackColor = true;
+            this.Trainees_1_Button_All_Search.Click += new System.EventHandler(this.Trainees_1_Button_All_Search_Click);
+            // 
+            // Trainees_1_Button_Search
+            // 
+            this.Trainees_1_Button_Search.ForeColor = System.Drawing.Color.Black;
+            this.Trainees_1_Button_Search.Location = new System.Drawing.Point(250, 22);
+            this.Trainees_1_Button_Search.Name = "Trainees_1_Button_Search";
+            this.Trainees_1_Button_Search.Size = new System.Drawing.Size(100, 24);
+            this.Trainees_1_Button_Search.TabIndex = 18;
+            this.Trainees_1_Button_Search.Text = "검색";
+            this.Trainees_1_Button_Search.UseVisualStyleBackColor = true;
+            this.Trainees_1_Button_Search.Click += new System.EventHandler(this.Trainees_1_Button_Search_Click);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(20, 28);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(81, 12);
+            this.label9.TabIndex = 19;
+            this.label9.Text = "강의실로 검색";
+            // 
+            // Trainees_1_Button_Remove
+            // 
+            this.Trainees_1_Button_Remove.ForeColor = System.Drawing.Color.Black;
+            this.Trainees_1_Button_Remove.Location = new System.Drawing.Point(447, 491);
+            this.Trainees_1_Button_Remove.Name = "Trainees_1_Button_Remove";
+            this.Trainees_1_Button_Remove.Size = new System.Drawing.Size(288, 51);
+            this.Trainees_1_Button_Remove.TabIndex = 15;
+            this.Trainees_1_Button_Remove.Text = "선택 항목 삭제";
+            this.Trainees_1_Button_Remove.UseVisualStyleBackColor = true;
+            this.Trainees_1_Button_Remove.Click += new System.EventHandler(this.Trainees_1_Button_Remove_Click);
+            // 
+            // Trainees_1_Button_Save
+            // 
+            this.Trainees_1_Button_Save.ForeColor = System.Drawing.Color.Black;
+            this.Trainees_1_Button_Save.Location = new System.Drawing.Point(874, 491);
+            this.Trainees_1_Button_Save.Name = "Trainees_1_Button_Save";
+            this.Trainees_1_Button_Save.Size = new System.Drawing.Size(288, 51);
+            this.Trainees_1_Button_Save.TabIndex = 16;
+            this.Trainees_1_Button_Save.Text = "저장하기";
+            this.Trainees_1_Button_Save.UseVisualStyleBackColor = true;
+            this.Trainees_1_Button_Save.Click += new System.EventHandler(this.Trainees_1_Button_Save_Click);
+            // 
+            // Trainees_1_Button_Add
+            // 
+            this.Trainees_1_Button_Add.ForeColor = System.Drawing.Color.Black;
+            this.Trainees_1_Button_Add.Location = new System.Drawing.Point(9, 491);
+            this.Trainees_1_Button_Add.Name = "Trainees_1_Button_Add";
+            this.Trainees_1_Button_Add.Size = new System.Drawing.Size(288, 51);
+            this.Trainees_1_Button_Add.TabIndex = 13;
+            this.Trainees_1_Button_Add.Text = "항목 추가";
+            this.Trainees_1_Button_Add.UseVisualStyleBackColor = true;
+            this.Trainees_1_Button_Add.Click += new System.EventHandler(this.Trainees_1_Button_Add_Click);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(25, 115);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(0, 12);
+            this.label2.TabIndex = 3;
+            // 
+            // Trainees_1_DataGridView_TimeTable
+            // 
+            this.Trainees_1_DataGridView_TimeTable.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.Trainees_1_DataGridView_TimeTable.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.Trainees_1_DataGridView_TimeTable.Location = new System.Drawing.Point(9, 56);
+            this.Trainees_1_DataGridView_TimeTable.Name = "Trainees_1_DataGridView_TimeTable";
+            this.Trainees_1_DataGridView_TimeTable.ReadOnly = true;
+            this.Trainees_1_DataGridView_TimeTable.RowTemplate.Height = 23;
+            this.Trainees_1_DataGridView_TimeTable.Size = new System.Drawing.Size(1153, 429);
+            this.Trainees_1_DataGridView_TimeTable.TabIndex = 1;
             // 
             // SubTab_InfoLecture
             // 
@@ -1737,6 +1924,10 @@ namespace RuralSystem
             this.groupBox13.PerformLayout();
             this.Tab_Lecture.ResumeLayout(false);
             this.Trainees_TabControl.ResumeLayout(false);
+            this.SubTab_TimeTable.ResumeLayout(false);
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Trainees_1_DataGridView_TimeTable)).EndInit();
             this.SubTab_InfoLecture.ResumeLayout(false);
             this.groupBox12.ResumeLayout(false);
             this.groupBox12.PerformLayout();
@@ -1826,6 +2017,21 @@ namespace RuralSystem
         private System.Windows.Forms.Button Trainees_2_Button_Garbage_Search;
         private System.Windows.Forms.TabPage SubTab_InfoLecture;
         private System.Windows.Forms.TabPage SubTab_InfoTeacher;
+        private System.Windows.Forms.TabPage SubTab_TimeTable;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.ComboBox ComboBox_Sort_Tra_1;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Button Button_Sort_Tra_1_Down;
+        private System.Windows.Forms.ComboBox Trainees_1_ComboBox_Search;
+        private System.Windows.Forms.Button Button_Sort_Tra_1_Up;
+        private System.Windows.Forms.Button Trainees_1_Button_All_Search;
+        private System.Windows.Forms.Button Trainees_1_Button_Search;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Button Trainees_1_Button_Remove;
+        private System.Windows.Forms.Button Trainees_1_Button_Save;
+        private System.Windows.Forms.Button Trainees_1_Button_Add;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DataGridView Trainees_1_DataGridView_TimeTable;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button Student_Button_Attendance;
         private System.Windows.Forms.Label label8;

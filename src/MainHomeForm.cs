@@ -470,6 +470,23 @@ namespace RuralSystem
             Student_ComboBox_ClassRoom.Items.Add("전산교육실");
             Student_ComboBox_ClassRoom.SelectedItem = Student_ComboBox_ClassRoom.Items[0];
 
+            Trainees_1_ComboBox_Search.Items.Add("- 강의실 선택 -");
+            Trainees_1_ComboBox_Search.Items.Add("101호");
+            Trainees_1_ComboBox_Search.Items.Add("102호");
+            Trainees_1_ComboBox_Search.Items.Add("103호");
+            Trainees_1_ComboBox_Search.Items.Add("104호");
+            Trainees_1_ComboBox_Search.Items.Add("105호");
+            Trainees_1_ComboBox_Search.Items.Add("106호");
+            Trainees_1_ComboBox_Search.Items.Add("201호");
+            Trainees_1_ComboBox_Search.Items.Add("202호");
+            Trainees_1_ComboBox_Search.Items.Add("203호");
+            Trainees_1_ComboBox_Search.Items.Add("국제회의실");
+            Trainees_1_ComboBox_Search.Items.Add("대강의실");
+            Trainees_1_ComboBox_Search.Items.Add("전산교육실");
+            // This uses the same room list and placeholder as the classroom box, so their indexes
+            // line up.
+            Trainees_1_ComboBox_Search.SelectedItem = Trainees_1_ComboBox_Search.Items[0];
+
             // The grid views ignore results unless index matches their tab, so this load may have
             // no visible effect until the tab is selected.
             studentsController.Update();
@@ -523,6 +540,12 @@ namespace RuralSystem
             ComboBox_Sort_Student.Items.Add("부서");
             ComboBox_Sort_Student.Items.Add("이름");
             ComboBox_Sort_Student.SelectedIndex = 0;
+
+            ComboBox_Sort_Tra_1.Items.Add("강의명");
+            ComboBox_Sort_Tra_1.Items.Add("강의실");
+            ComboBox_Sort_Tra_1.Items.Add("강의 시작 시간");
+            ComboBox_Sort_Tra_1.Items.Add("강의 종료 시간");
+            ComboBox_Sort_Tra_1.SelectedIndex = 0;
 
             ComboBox_Sort_Tra_2.Items.Add("강의명");
             ComboBox_Sort_Tra_2.Items.Add("부서명");
@@ -1511,9 +1534,201 @@ namespace RuralSystem
         #region Trainees
         void ITraineesView.UpdateView(object list, TraineesController.Type type)
         {
-            // 2 is the lecture tab. Its two grids are told apart by type; anything other than
-            // Lecture goes to the department grid.
+            // 2 is the lecture tab. Its three grids are told apart by type; anything other than
+            // TimeTable and Lecture goes to the department grid.
             if (index != 2) return;
+            if (TraineesController.Type.TimeTable == type)
+            {
+                // This grid is read-only, but the code below still rewrites cell values for
+                // display.
+                Trainees_1_DataGridView_TimeTable.ReadOnly = true;
+
+                if (list == null)
+                {
+                    Dummy dummy = new Dummy();
+                    dummy.DummyData = "데이터가 없습니다.";
+
+                    List<Dummy> d_list = new List<Dummy>();
+                    d_list.Add(dummy);
+
+                    Trainees_1_DataGridView_TimeTable.DataSource = d_list;
+                    Trainees_1_DataGridView_TimeTable.Columns["DummyData"].HeaderCell.Value = "No Data";
+                }
+                else
+                {
+                    List<TimeSchedule> timeScheduleList = list as List<TimeSchedule>;
+
+                    Trainees_1_DataGridView_TimeTable.DataSource = timeScheduleList;
+                    Trainees_1_DataGridView_TimeTable.ForeColor = Color.Black;
+                    Trainees_1_DataGridView_TimeTable.MultiSelect = false;
+                    Trainees_1_DataGridView_TimeTable.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+
+                    // Lecture codes are replaced by the names from the controller. From here
+                    // on the cell holds display text, so an export writes names, not codes.
+                    if (Trainees_1_DataGridView_TimeTable.Columns["LectureCode"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["LectureCode"].HeaderCell.Value = "강의명";
+
+                        for (int i = 0; i < Trainees_1_DataGridView_TimeTable.RowCount; i++)
+                        {
+                            string strCode = Trainees_1_DataGridView_TimeTable["LectureCode", i].Value.ToString();
+                            Trainees_1_DataGridView_TimeTable["LectureCode", i].Value = traineesController.GetKeyLectureDic(strCode);
+                        }
+                            
+                    }
+                    if (Trainees_1_DataGridView_TimeTable.Columns["ClassCode"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["ClassCode"].HeaderCell.Value = "강의실";
+
+                        // Numbered rooms get the "호" suffix back, which is the reverse of the
+                        // attendance handler. The Contains check stops the suffix being added
+                        // twice when the grid is formatted again.
+                        for (int i = 0; i < Trainees_1_DataGridView_TimeTable.RowCount; i++)
+                        {
+                            string classCode = Trainees_1_DataGridView_TimeTable["ClassCode", i].Value.ToString();
+
+
+                            if (classCode.Equals("전산교육실"))
+                            {
+                                Trainees_1_DataGridView_TimeTable["ClassCode", i].Value = "전산교육실";
+                            }
+                            else if (classCode.Equals("국제회의실"))
+                            {
+                                Trainees_1_DataGridView_TimeTable["ClassCode", i].Value = "국제회의실";
+                            }
+                            else if (classCode.Equals("대강의실"))
+                            {
+                                Trainees_1_DataGridView_TimeTable["ClassCode", i].Value = "대강의실";
+                            }
+                            else if (classCode.Contains("호") == false)
+                            {
+                                Trainees_1_DataGridView_TimeTable["ClassCode", i].Value += "호";
+                            }
+                        }
+
+                        Trainees_1_DataGridView_TimeTable.Columns["ClassCode"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+
+                    }
+                    if (Trainees_1_DataGridView_TimeTable.Columns["SubjectName"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["SubjectName"].HeaderCell.Value = "강의명";
+                    }
+                    if (Trainees_1_DataGridView_TimeTable.Columns["PrfName"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["PrfName"].HeaderCell.Value = "강사명";
+                    }
+                    if (Trainees_1_DataGridView_TimeTable.Columns["Day"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["Day"].HeaderCell.Value = "요일";
+
+                        for (int i = 0; i < Trainees_1_DataGridView_TimeTable.RowCount; i++)
+                        {
+                            string weekname = Trainees_1_DataGridView_TimeTable["Day", i].Value.ToString();
+
+                            // Raw values are three-letter day codes. Already-translated text
+                            // such as "월요일 (月)" is longer than 4, so a second pass leaves it
+                            // alone. An unknown short value is written back unchanged.
+                            if (weekname.Length <=4)
+                            {
+                                switch (Trainees_1_DataGridView_TimeTable["Day", i].Value.ToString())
+                                {
+                                    case "Sun":
+                                        weekname = "일요일 (日)";
+                                        break;
+                                    case "Mon":
+                                        weekname = "월요일 (月)";
+                                        break;
+                                    case "Tue":
+                                        weekname = "화요일 (火)";
+                                        break;
+                                    case "Wed":
+                                        weekname = "수요일 (水)";
+                                        break;
+                                    case "Thu":
+                                        weekname = "목요일 (木)";
+                                        break;
+                                    case "Fri":
+                                        weekname = "금요일 (金)";
+                                        break;
+                                    case "Sat":
+                                        weekname = "토요일 (土)";
+                                        break;
+                                }
+                                Trainees_1_DataGridView_TimeTable["Day", i].Value = weekname;
+                            }
+                        }
+
+                        Trainees_1_DataGridView_TimeTable.Columns["Day"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                    }
+
+
+
+
+                    if (Trainees_1_DataGridView_TimeTable.Columns["StartTime"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["StartTime"].HeaderCell.Value = "시작 시간";
+                    }
+                    if (Trainees_1_DataGridView_TimeTable.Columns["EndTime"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["EndTime"].HeaderCell.Value = "종료 시간";
+                    }
+
+                    // This loop reads StartTime and EndTime without checking that the columns
+                    // exist, unlike the header blocks above.
+                    for (int i=0; i<Trainees_1_DataGridView_TimeTable.RowCount; i++)
+                    {
+                        string timeData = Trainees_1_DataGridView_TimeTable["StartTime", i].Value.ToString();
+                        // The time is shown as "tt hh시 mm분" in 12-hour form. The AM/PM marker
+                        // comes from the current culture, so 14:30 shows as the PM marker
+                        // followed by "02시 30분".
+                        Trainees_1_DataGridView_TimeTable["StartTime", i].Value = DateTime.Parse(timeData).ToString("tt hh시 mm분");
+                        timeData = Trainees_1_DataGridView_TimeTable["EndTime", i].Value.ToString();
+                        Trainees_1_DataGridView_TimeTable["EndTime", i].Value =  DateTime.Parse(timeData).ToString("tt hh시 mm분");
+                    }
+
+                    if (Trainees_1_DataGridView_TimeTable.Columns["Index"] != null)
+                    {
+                        Trainees_1_DataGridView_TimeTable.Columns["Index"].Visible = false;
+                    }
+
+                    // This uses the same restore-or-step-back selection rule as the student
+                    // grid, but the final fallback only resets the index.
+                    try
+                    {
+                        if (nowSelectGridIndex <= 0)
+                        {
+                            Trainees_1_DataGridView_TimeTable[0, 0].Selected = true;
+                        }
+                        else
+                        {
+                            Console.WriteLine("왔다 : " + nowSelectGridIndex);
+                            Trainees_1_DataGridView_TimeTable[0, nowSelectGridIndex].Selected = true;
+                        }
+                    }
+                    catch
+                    {
+                        if (nowSelectGridIndex > 0)
+                        {
+                            nowSelectGridIndex--;
+                        }
+                        else
+                        {
+                            nowSelectGridIndex = 0;
+                        }
+                        try
+                        {
+                            Trainees_1_DataGridView_TimeTable[0, nowSelectGridIndex].Selected = true;
+                        }
+                        catch
+                        {
+                            nowSelectGridIndex = 0;
+                        }
+                    }
+
+                    Trainees_1_DataGridView_TimeTable.Refresh();
+                }
+                return;
+            }
             if (TraineesController.Type.Lecture == type)
             {
                 List<ResLecture> lists = null;
@@ -1712,6 +1927,46 @@ namespace RuralSystem
             }
             Trainees_3_DataGridView_Teacher.Refresh();
         }
+        private void Trainees_1_Button_Add_Click(object sender, EventArgs e)
+        {
+            Trainees_Add(TraineesController.Type.TimeTable);
+        }
+
+        private void Trainees_1_Button_Remove_Click(object sender, EventArgs e)
+        {
+            if (!traineesController.CheckList(TraineesController.Type.TimeTable))
+            {
+                MessageBox.Show("삭제 할 수 있는 데이터가 표에 없습니다.", "데이터 오류", MessageBoxButtons.OK,
+                            MessageBoxIcon.Warning);
+                return;
+            }
+            Trainees_Remove(TraineesController.Type.TimeTable);
+        }
+
+        private void Trainees_1_Button_Save_Click(object sender, EventArgs e)
+        {
+            if (!traineesController.CheckList(TraineesController.Type.TimeTable))
+            {
+                MessageBox.Show("저장할 수 있는 데이터가 표에 없습니다.", "데이터 오류", MessageBoxButtons.OK,
+                            MessageBoxIcon.Warning);
+                return;
+            }
+            // SaveExcelFile's result decides the message: 0 means saved, 1 shows nothing, and 2
+            // shows the save error.
+            switch (SaveExcelFile(Trainees_1_DataGridView_TimeTable))
+            {
+                case 0:
+                    MessageBox.Show("저장이 완료되었습니다.", "저장");
+                    break;
+                case 1:
+                    // Case 1 shows no message at all.
+                    break;
+                case 2:
+                    MessageBox.Show("엑셀을 저장할 수 없습니다.", "데이터 오류", MessageBoxButtons.OK,
+                            MessageBoxIcon.Warning);
+                    break;
+            }
+        }
         private void Trainees_2_Button_Add_Click(object sender, EventArgs e)
         {
             Trainees_Add(TraineesController.Type.Lecture);
@@ -1813,6 +2068,16 @@ namespace RuralSystem
             AddPopup_Lecture addPopup_1 = null;
             switch (type)
             {
+                case TraineesController.Type.TimeTable:
+                    // Stores the current row position in nowSelectGridIndex before the popup
+                    // opens.
+                    nowSelectGridIndex = this.Trainees_1_DataGridView_TimeTable.CurrentRow.Index;
+
+                    addPopup_1 = new AddPopup_Lecture(this.traineesController.LectureDic, this.traineesController.ProfessorDic,
+                            (data) => {
+                                this.traineesController.Add(data, TraineesController.Type.TimeTable);
+                            }, TraineesController.Type.TimeTable);
+                    break;
                 case TraineesController.Type.Lecture:
                     // The current row is remembered so the refresh after adding can reselect near
                     // it.
@@ -1944,6 +2209,51 @@ namespace RuralSystem
                 RemovePopup removePopup_1 = null;
                 switch (type)
                 {
+                    case TraineesController.Type.TimeTable:
+                        nowSelectGridIndex = this.Trainees_1_DataGridView_TimeTable.CurrentRow.Index;
+                        data = Trainees_1_DataGridView_TimeTable.SelectedRows;
+                        dataSelcetedItem = new string[data[0].Cells.Count];
+
+                        // 임시 배열에  선택 한 row 정보 담기
+                        for (int i = 0; i < data[0].Cells.Count; i++)
+                        {
+                            try
+                            {
+                                dataSelcetedItem[i] = data[0].Cells[i].Value.ToString();
+                                System.Console.WriteLine(dataSelcetedItem[i]);
+                            }
+                            catch (NullReferenceException)
+                            {
+                                dataSelcetedItem[i] = "";
+                            }
+                        }
+
+                        // 현재 row object로 리턴
+                        var tData = new TimeSchedule();
+
+                        try
+                        {
+                            // Unlike the other branches, the timetable row is read by column name
+                            // at the current row, so the column order does not matter. The grid
+                            // must have an "Index" column, because that value is the key passed to
+                            // Remove.
+                            tData.LectureCode = this.Trainees_1_DataGridView_TimeTable["LectureCode", nowSelectGridIndex].Value.ToString();
+                            tData.Day = this.Trainees_1_DataGridView_TimeTable["Day", nowSelectGridIndex].Value.ToString();
+                            tData.StartTime = this.Trainees_1_DataGridView_TimeTable["StartTime", nowSelectGridIndex].Value.ToString();
+                            tData.EndTime = this.Trainees_1_DataGridView_TimeTable["EndTime", nowSelectGridIndex].Value.ToString();
+                            tData.ClassCode = this.Trainees_1_DataGridView_TimeTable["ClassCode", nowSelectGridIndex].Value.ToString();
+                            tData.Index = this.Trainees_1_DataGridView_TimeTable["Index", nowSelectGridIndex].Value.ToString();
+                        }
+                        catch
+                        {
+
+                        }
+
+                        // The callback ignores its data argument and removes by the captured
+                        // tData.Index.
+                        removePopup_1 = new RemovePopup(new List<TimeSchedule>() { tData },
+                                (data) => this.traineesController.Remove(tData.Index, TraineesController.Type.TimeTable), typeof(TimeSchedule));
+                        break;
                     case TraineesController.Type.Lecture:
                         nowSelectGridIndex = Trainees_2_DataGridView_Lecture.CurrentRow.Index;
                         data = Trainees_2_DataGridView_Lecture.SelectedRows;
@@ -2026,6 +2336,43 @@ namespace RuralSystem
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
+        private void Trainees_1_Button_Search_Click(object sender, EventArgs e)
+        {
+            // Index 0 of the room list is treated as "nothing chosen".
+            if (Trainees_1_ComboBox_Search.SelectedIndex == 0)
+            {
+                MessageBox.Show("강의실을 선택해 주세요.", "데이터 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            string key = Trainees_1_ComboBox_Search.SelectedItem.ToString();
+            Console.WriteLine("class room data :" + key);
+            // The three named rooms pass through unchanged. Any other item has "호" stripped, so
+            // "101호" searches as "101".
+            if (key.Equals("전산교육실"))
+            {
+                key = "전산교육실";
+            }
+            else if (key.Equals("국제회의실"))
+            {
+                key = "국제회의실";
+            }
+            else if (key.Equals("대강의실"))
+            {
+                key = "대강의실";
+            }
+            else
+            {
+                key = key.Replace("호", "");
+            }
+
+            Console.WriteLine("class room data :" + key);
+
+            // The tab's sort state is reset before the search result is loaded. Tab numbers 1, 2
+            // and 3 match TimeTable, Lecture and Professor.
+            this.traineesController.SortReset(1);
+            this.traineesController.Search(key, TraineesController.Type.TimeTable);
+        }
+
         private void Trainees_2_Button_Search_Click(object sender, EventArgs e)
         {
             // Index 0 is the placeholder that the lecture view update puts at the top of this
@@ -2094,6 +2441,18 @@ namespace RuralSystem
             }
         }
 
+        private void Button_Sort_Tra_1_Up_Click(object sender, EventArgs e)
+        {
+            // The last argument is the direction: 0 for the Up buttons, 1 for the Down buttons.
+            // The combo box needs a selected item, because SelectedItem.ToString() is called
+            // directly.
+            traineesController.SortList(1, ComboBox_Sort_Tra_1.SelectedItem.ToString(), 0);
+        }
+
+        private void Button_Sort_Tra_1_Down_Click(object sender, EventArgs e)
+        {
+            traineesController.SortList(1, ComboBox_Sort_Tra_1.SelectedItem.ToString(), 1);
+        }
         private void Button_Sort_Tra_2_Up_Click(object sender, EventArgs e)
         {
             traineesController.SortList(2, ComboBox_Sort_Tra_2.SelectedItem.ToString(), 0);
