@@ -8,6 +8,7 @@ using RuralSystem.Data;
 using RuralSystem.DataUtil;
 using RuralSystem.MVC.Meal;
 using Xunit;
+using static RuralSystem.Tests.Ui;
 
 namespace RuralSystem.Tests
 {
@@ -34,12 +35,6 @@ namespace RuralSystem.Tests
         }
 
         public void Dispose() { standIn.Dispose(); }
-
-        private static void Click(Form form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
-        private static T Control<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
         public void SearchByDateRangeNamesEachMealFromThePeopleList()
@@ -105,8 +100,8 @@ namespace RuralSystem.Tests
                 CafeCashPopup popup = new CafeCashPopup(json =>
                     controller.ChangeCashCode(JSONUtil.ParseJSONToObject<CafeCashCode>(json).CASH_CODE));
                 popup.Show();
-                Assert.Equal("1234", Control<Label>(popup, "Label_Now").Text);
-                Control<TextBox>(popup, "TextBox_Code").Text = "5555";
+                Assert.Equal("1234", Get<Label>(popup, "Label_Now").Text);
+                Get<TextBox>(popup, "TextBox_Code").Text = "5555";
                 Click(popup, "Button_OK_Click");
                 Assert.Equal("{\"CASH_CODE\":\"5555\"}", File.ReadAllText(Path.Combine(root, "data", "cashcode.json")));
                 Assert.True(popup.IsDisposed);
@@ -126,8 +121,8 @@ namespace RuralSystem.Tests
         {
             CafeUsageTimePopup popup = new CafeUsageTimePopup();
             popup.Show();
-            DateTimePicker start = Control<DateTimePicker>(popup, "DateTimePicker_Start");
-            DateTimePicker end = Control<DateTimePicker>(popup, "DateTimePicker_End");
+            DateTimePicker start = Get<DateTimePicker>(popup, "DateTimePicker_Start");
+            DateTimePicker end = Get<DateTimePicker>(popup, "DateTimePicker_End");
             Assert.Equal("00:00 23:59", start.Value.ToString("HH:mm") + " " + end.Value.ToString("HH:mm"));
 
             start.Value = DateTime.Parse("14:00:00");

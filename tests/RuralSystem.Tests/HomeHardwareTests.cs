@@ -10,6 +10,7 @@ using RuralSystem.Data.Response;
 using RuralSystem.Forms;
 using RuralSystem.MVC.Home;
 using Xunit;
+using static RuralSystem.Tests.Ui;
 
 namespace RuralSystem.Tests
 {
@@ -56,11 +57,6 @@ namespace RuralSystem.Tests
         private static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
-        }
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Answers 예 to a question box (an OK box just closes).</summary>

@@ -9,6 +9,7 @@ using RuralSystem.Data;
 using RuralSystem.Forms;
 using RuralSystem.MVC.Home;
 using Xunit;
+using static RuralSystem.Tests.Ui;
 
 namespace RuralSystem.Tests
 {
@@ -34,16 +35,6 @@ namespace RuralSystem.Tests
         public void UpdateView(object list, HomeController.Type type)
         {
             shown[type] = list;
-        }
-
-        private static object Get(object o, string field)
-        {
-            return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         private IEnumerable<string> Messages()

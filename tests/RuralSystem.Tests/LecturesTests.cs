@@ -9,6 +9,7 @@ using RuralSystem.Data.Request;
 using RuralSystem.Data.Response;
 using RuralSystem.MVC.Trainees;
 using Xunit;
+using static RuralSystem.Tests.Ui;
 
 namespace RuralSystem.Tests
 {
@@ -39,16 +40,6 @@ namespace RuralSystem.Tests
         void ITraineesView.UpdateView(object list, TraineesController.Type type)
         {
             shown = list;
-        }
-
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Stages the popup's entry and confirms it, answering Yes to its question; returns

@@ -31,6 +31,27 @@ namespace RuralSystem.Tests
     }
 
     /// <summary>
+    /// Reaches a form's private controls and click handlers, as a user's click would.
+    /// </summary>
+    public static class Ui
+    {
+        public static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        public static object Get(object form, string field)
+        {
+            return form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)Get(form, field);
+        }
+    }
+
+    /// <summary>
     /// Runs an action and closes every modal window (message box or dialog) that opens meanwhile,
     /// so that no test stops on one. Returns what each showed: its title, then its message.
     /// </summary>
