@@ -1284,6 +1284,7 @@ namespace RuralSystem
             form.Set_RFIDData_Handler(
                 new Form_RFIDTag.RFIDData_Handler((string rfid) =>
                 {
+                    studentsController.SignAttendance(rfid, class_code);
                     onEvent();
                 }));
             form.Show();
