@@ -43,6 +43,7 @@ namespace RuralSystem.Forms
                 {
                     Console.WriteLine("__Form_RFIDTag, " + ex.Message);
                     Label_RFID.Text = "RFID 리더기를 열 수 없습니다.\n리더기 연결을 확인해 주세요.";
+                    Label_State.Text = "";
                     return;
                 }
             }
