@@ -195,5 +195,98 @@ namespace RuralSystem.Tests
             controller.SignAttendance("NOCARD", "101");
             Assert.Single(Server.Attendances);
         }
+
+        private readonly Dictionary<string, string> lectureDic = new Dictionary<string, string>
+        {
+            { "토양학 (code: L1)", "L1" }, { "작물학 (code: L2)", "L2" }
+        };
+
+        private void SeedLectures()
+        {
+            Server.Departments.Add(new Department { ProfessorCode = "P1", Name = "농업기술과" });
+            Server.Lectures.Add(new Lecture { LectureCode = "L1", Subject = "토양학", ProfessorCode = "P1" });
+            Server.Lectures.Add(new Lecture { LectureCode = "L2", Subject = "작물학", ProfessorCode = "P1" });
+        }
+
+        private static string[] Column(DataGridView grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[name].Value?.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void StudentLectureListSignsUpAndRemovesLectures()
+        {
+            SeedLectures();
+            Server.Enrolments.Add(new Enrolment { StdCd = "1001", LectureCd = "L1" });
+            Student student = new Student { Code = "1001", Department = "농업반", Name = "김교육", RFID = "CARD1" };
+            SignLectureOfStudent form = new SignLectureOfStudent(student, lectureDic);
+            form.Show();
+            DataGridView grid = Field<DataGridView>(form, "DataGridView_Attendance");
+            Assert.Equal(new[] { "농업기술과" }, Column(grid, "Professor"));
+
+            Dialogs.Closing(() => Click(form, "Button_Add_Lecture_Click"), popup =>
+            {
+                Field<ComboBox>(popup, "ComboBox_Lecture").SelectedIndex = 2;
+                Click(popup, "Button_OK_Click");
+                return true;
+            });
+            Assert.Equal(new[] { "토양학", "작물학" }, Column(grid, "Subject"));
+
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Dialogs.Closing(() => Click(form, "Button_Remove_Lecture_Click"), popup => { Click(popup, "Button_OK_Click"); return true; });
+            Assert.Equal(new[] { "작물학" }, Column(grid, "Subject"));
+            Assert.Equal("L2", Server.Enrolments.Single().LectureCd);
+            form.Close();
+        }
+
+        private DateTime SeedAttendance()
+        {
+            SeedLectures();
+            DateTime today = DateTime.Today;
+            Server.Attendances.Add(new Attendance { STUDENT_CODE = "1001", LECTURE_CODE = "L1", TIME = today.ToString("yyyy-MM-dd 09:10:00"), CLASS_CODE = "101" });
+            Server.Attendances.Add(new Attendance { STUDENT_CODE = "1002", LECTURE_CODE = "L2", TIME = today.ToString("yyyy-MM-dd 13:00:00"), CLASS_CODE = "대강의실" });
+            Server.Attendances.Add(new Attendance { STUDENT_CODE = "1001", LECTURE_CODE = "L2", TIME = today.AddDays(-1).ToString("yyyy-MM-dd 13:00:00"), CLASS_CODE = "대강의실" });
+            return today;
+        }
+
+        [Fact]
+        public void SignCheckShowsThePersonsAttendanceOnADayOrARange()
+        {
+            DateTime today = SeedAttendance();
+            SignLectureOfStudent lectures = new SignLectureOfStudent(new Student { Code = "1001", Name = "김교육" }, lectureDic);
+            Click(lectures, "Button_Att_Lecture_Click");
+            StudentSignCheck form = Application.OpenForms.OfType<StudentSignCheck>().Single();
+            DataGridView grid = Field<DataGridView>(form, "DataGridView_Attendance");
+            Click(form, "Button_Check_Click");
+            Assert.Equal(new[] { "토양학 (code: L1)" }, Column(grid, "LECTURE_CODE"));
+            Assert.Equal(new[] { "101호" }, Column(grid, "CLASS_CODE"));
+
+            Field<CheckBox>(form, "Checkbox_Range").Checked = true;
+            Field<DateTimePicker>(form, "DateTimePicker_S1").Value = today.AddDays(-1);
+            Click(form, "Button_Check_Click");
+            Assert.Equal(new[] { "101호", "대강의실" }, Column(grid, "CLASS_CODE"));
+            form.Close();
+        }
+
+        [Fact]
+        public void AllAttendanceShowsEveryLectureOrOne()
+        {
+            DateTime today = SeedAttendance();
+            controller.Update();
+            StudentAllAttendance form = new StudentAllAttendance(controller.StudentDic, lectureDic);
+            form.Show();
+            DataGridView grid = Field<DataGridView>(form, "DataGridView_Attendance");
+            Click(form, "Button_Check_Click");
+            Assert.Equal(new[] { "김교육 (1001)", "이연구 (1002)" }, Column(grid, "STUDENT_CODE"));
+
+            Field<ComboBox>(form, "ComboBox_Lecture").SelectedIndex = 2;
+            Field<CheckBox>(form, "Checkbox_Range").Checked = true;
+            Field<DateTimePicker>(form, "DateTimePicker_S1").Value = today.AddDays(-1);
+            Click(form, "Button_Check_Click");
+            Assert.Equal(new[] { "이연구 (1002)", "김교육 (1001)" }, Column(grid, "STUDENT_CODE"));
+            Assert.Equal(new[] { "작물학 (code: L2)", "작물학 (code: L2)" }, Column(grid, "LECTURE_CODE"));
+            form.Close();
+        }
     }
 }
