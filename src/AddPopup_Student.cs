@@ -82,12 +82,14 @@ namespace RuralSystem
             {
                 OnAddDataHandler(addList);
             }
-            this.Dispose(true);
+            // Close, not Dispose: under Mono a modal form disposed from inside leaves its owner
+            // disabled.
+            this.Close();
         }
 
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
-            this.Dispose(true);
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)

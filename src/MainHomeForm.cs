@@ -1307,6 +1307,9 @@ namespace RuralSystem
             {
                 // 그리드의 셀의 index 행 행과 식별자 찾기 이벤트
                 var idx = Students_DataGridView_Students.CurrentCell;
+                // Mono raises SelectionChanged while the grid is rebound, with no current cell;
+                // UpdateView calls this again once the new rows are bound.
+                if (idx == null) return;
                 // Uses the current cell's row, which follows the full-row selection set in the
                 // staff view update.
                 int i = idx.RowIndex;

@@ -37,12 +37,12 @@ namespace RuralSystem.Forms
                 return;
             }
             controller.Add(dictionary[ComboBox_Lecture.SelectedItem.ToString()]);
-            this.Dispose(true);
+            this.Close();
         }
 
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
-            this.Dispose(true);
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)
