@@ -501,6 +501,8 @@ namespace RuralSystem
 
                 // 관리자 자동 표시
                 aTimer = new System.Timers.Timer(5 * 60 *1000);
+                // Elapsed runs on the UI thread, where the hardware grid it refreshes lives.
+                aTimer.SynchronizingObject = this;
                 // The interval set above is 5 * 60 * 1000 = 300000 ms, so the hardware list
                 // refreshes every five minutes. Only super users get this timer. Every other use
                 // of aTimer sits behind a SUPER_USER check, because the field stays null
