@@ -11,6 +11,7 @@ using RuralSystem.Forms;
 using RuralSystem.Management;
 using RuralSystem.MVC.Students;
 using Xunit;
+using static RuralSystem.Tests.Ui;
 
 namespace RuralSystem.Tests
 {
@@ -43,16 +44,6 @@ namespace RuralSystem.Tests
         }
 
         private Server Server => standIn.Server;
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
 
         private static readonly Func<Form, bool> Yes = form => { form.DialogResult = DialogResult.Yes; return true; };
 
@@ -97,9 +88,9 @@ namespace RuralSystem.Tests
             AddPopup_Student popup = new AddPopup_Student(data => controller.Add(data));
             for (int i = 0; i < fields.Length; i += 3)
             {
-                Field<TextBox>(popup, "TextBox_Code").Text = fields[i];
-                Field<TextBox>(popup, "TextBox_Department").Text = fields[i + 1];
-                Field<TextBox>(popup, "TextBox_Name").Text = fields[i + 2];
+                Get<TextBox>(popup, "TextBox_Code").Text = fields[i];
+                Get<TextBox>(popup, "TextBox_Department").Text = fields[i + 1];
+                Get<TextBox>(popup, "TextBox_Name").Text = fields[i + 2];
                 Click(popup, "Button_Add_Click");
             }
             return Dialogs.Closing(() => Click(popup, "Button_OK_Click"), Yes);
@@ -147,7 +138,7 @@ namespace RuralSystem.Tests
             var onEvent = form.ThisFIDOperateHandler();
             form.Set_RFIDData_Handler(rfid => { onTag(rfid); onEvent(); });
             form.Show();
-            Task.Run(() => Field<RFIDReader.ReadRFIDText>(reader, "OnReadRFIDText")(text)).Wait();
+            Task.Run(() => Get<RFIDReader.ReadRFIDText>(reader, "OnReadRFIDText")(text)).Wait();
             Application.DoEvents();
             return form;
         }
@@ -169,7 +160,7 @@ namespace RuralSystem.Tests
         {
             Form_RFIDTag form = new Form_RFIDTag(null, "출석 체크", false);
             form.Show();
-            Assert.StartsWith("RFID 리더기를 열 수 없습니다.", Field<Label>(form, "Label_RFID").Text);
+            Assert.StartsWith("RFID 리더기를 열 수 없습니다.", Get<Label>(form, "Label_RFID").Text);
             Click(form, "Button_Close_Click");
             Assert.True(form.IsDisposed);
         }
@@ -221,12 +212,12 @@ namespace RuralSystem.Tests
             Student student = new Student { Code = "1001", Department = "농업반", Name = "김교육", RFID = "CARD1" };
             SignLectureOfStudent form = new SignLectureOfStudent(student, lectureDic);
             form.Show();
-            DataGridView grid = Field<DataGridView>(form, "DataGridView_Attendance");
+            DataGridView grid = Get<DataGridView>(form, "DataGridView_Attendance");
             Assert.Equal(new[] { "농업기술과" }, Column(grid, "Professor"));
 
             Dialogs.Closing(() => Click(form, "Button_Add_Lecture_Click"), popup =>
             {
-                Field<ComboBox>(popup, "ComboBox_Lecture").SelectedIndex = 2;
+                Get<ComboBox>(popup, "ComboBox_Lecture").SelectedIndex = 2;
                 Click(popup, "Button_OK_Click");
                 return true;
             });
@@ -257,13 +248,13 @@ namespace RuralSystem.Tests
             SignLectureOfStudent lectures = new SignLectureOfStudent(new Student { Code = "1001", Name = "김교육" }, lectureDic);
             Click(lectures, "Button_Att_Lecture_Click");
             StudentSignCheck form = Application.OpenForms.OfType<StudentSignCheck>().Single();
-            DataGridView grid = Field<DataGridView>(form, "DataGridView_Attendance");
+            DataGridView grid = Get<DataGridView>(form, "DataGridView_Attendance");
             Click(form, "Button_Check_Click");
             Assert.Equal(new[] { "토양학 (code: L1)" }, Column(grid, "LECTURE_CODE"));
             Assert.Equal(new[] { "101호" }, Column(grid, "CLASS_CODE"));
 
-            Field<CheckBox>(form, "Checkbox_Range").Checked = true;
-            Field<DateTimePicker>(form, "DateTimePicker_S1").Value = today.AddDays(-1);
+            Get<CheckBox>(form, "Checkbox_Range").Checked = true;
+            Get<DateTimePicker>(form, "DateTimePicker_S1").Value = today.AddDays(-1);
             Click(form, "Button_Check_Click");
             Assert.Equal(new[] { "101호", "대강의실" }, Column(grid, "CLASS_CODE"));
             form.Close();
@@ -276,13 +267,13 @@ namespace RuralSystem.Tests
             controller.Update();
             StudentAllAttendance form = new StudentAllAttendance(controller.StudentDic, lectureDic);
             form.Show();
-            DataGridView grid = Field<DataGridView>(form, "DataGridView_Attendance");
+            DataGridView grid = Get<DataGridView>(form, "DataGridView_Attendance");
             Click(form, "Button_Check_Click");
             Assert.Equal(new[] { "김교육 (1001)", "이연구 (1002)" }, Column(grid, "STUDENT_CODE"));
 
-            Field<ComboBox>(form, "ComboBox_Lecture").SelectedIndex = 2;
-            Field<CheckBox>(form, "Checkbox_Range").Checked = true;
-            Field<DateTimePicker>(form, "DateTimePicker_S1").Value = today.AddDays(-1);
+            Get<ComboBox>(form, "ComboBox_Lecture").SelectedIndex = 2;
+            Get<CheckBox>(form, "Checkbox_Range").Checked = true;
+            Get<DateTimePicker>(form, "DateTimePicker_S1").Value = today.AddDays(-1);
             Click(form, "Button_Check_Click");
             Assert.Equal(new[] { "이연구 (1002)", "김교육 (1001)" }, Column(grid, "STUDENT_CODE"));
             Assert.Equal(new[] { "작물학 (code: L2)", "작물학 (code: L2)" }, Column(grid, "LECTURE_CODE"));
