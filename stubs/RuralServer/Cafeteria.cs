@@ -27,21 +27,21 @@ namespace RuralServer
             DateTime begin, end;
             if (!DateTime.TryParse(call.Text("BeginDate"), out begin) || !DateTime.TryParse(call.Text("EndDate"), out end))
                 return Fail("날짜가 잘못되었습니다.");
-            return new { result = "success", data = Meals.Where(m => DateTime.Parse(m.Date) >= begin && DateTime.Parse(m.Date) <= end).ToList() };
+            return Found(Meals.Where(m => DateTime.Parse(m.Date) >= begin && DateTime.Parse(m.Date) <= end).ToList());
         }
 
         /// <summary>The meals of the person with this code.</summary>
         [Route("/cafeteria/selectGet")]
         private object CafeteriaSelectGet(Call call)
         {
-            return new { result = "success", data = Meals.Where(m => m.Student == call.Text("code")).ToList() };
+            return Found(Meals.Where(m => m.Student == call.Text("code")).ToList());
         }
 
         /// <summary>Records a meal now for the owner of the card, inside the opening time only.</summary>
         [Route("/cafeteria/set")]
         private object CafeteriaSet(Call call)
         {
-            Person person = People.FirstOrDefault(p => p.RFID != null && p.RFID == call.Text("RFID"));
+            Person person = FindCard(call.Text("RFID"));
             if (person == null)
                 return Fail("등록되지 않은 카드입니다.");
             DateTime now = DateTime.Now;
@@ -55,7 +55,7 @@ namespace RuralServer
         [Route("/cafeteria/time")]
         private object CafeteriaTime(Call call)
         {
-            return new { result = "success", data = new { StartTime = CafeBegin.ToString(@"hh\:mm\:ss"), EndTime = CafeEnd.ToString(@"hh\:mm\:ss") } };
+            return Found(new { StartTime = CafeBegin.ToString(@"hh\:mm\:ss"), EndTime = CafeEnd.ToString(@"hh\:mm\:ss") });
         }
 
         /// <summary>Sets the opening time range; the start must come before the end.</summary>

@@ -103,7 +103,7 @@ namespace RuralServer
         /// nothing matched.</summary>
         private static object Found<T>(List<T> items, string none)
         {
-            return items.Count == 0 ? Fail(none) : new { result = "success", data = items };
+            return items.Count == 0 ? Fail(none) : Found(items);
         }
 
         /// <summary>One past the highest numeric code (the client sends codes back as numbers, so

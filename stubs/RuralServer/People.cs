@@ -43,7 +43,7 @@ namespace RuralServer
         private object StudentSelect(Call call)
         {
             Person person = FindPerson(call.Text("code"));
-            return person == null ? Fail("no such code") : new { result = "success", data = person };
+            return person == null ? Fail("no such code") : Found(person);
         }
 
         /// <summary>{"data":[Person...]}; refuses the whole batch when a code exists already.</summary>
@@ -108,7 +108,7 @@ namespace RuralServer
                                l.Subject,
                                Professor = Departments.Where(d => d.ProfessorCode == l.ProfessorCode).Select(d => d.Name).FirstOrDefault() ?? l.ProfessorCode
                            };
-            return new { result = "success", data = lectures.ToList() };
+            return Found(lectures.ToList());
         }
 
         [Route("/student/lecture/reg")]
@@ -135,7 +135,7 @@ namespace RuralServer
         [Route("/attendance/set")]
         private object AttendanceSet(Call call)
         {
-            Person person = People.FirstOrDefault(p => p.RFID != null && p.RFID == call.Text("RFID"));
+            Person person = FindCard(call.Text("RFID"));
             if (person == null)
                 return Fail("unknown card");
             DateTime now = DateTime.Now;

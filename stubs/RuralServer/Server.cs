@@ -218,6 +218,12 @@ namespace RuralServer
             return new { data = items };
         }
 
+        /// <summary>A found result, {"result":"success","data":...}.</summary>
+        private static object Found(object data)
+        {
+            return new { result = "success", data = data };
+        }
+
         private static object Success(string msg = "")
         {
             return new { result = "success", msg = msg };

@@ -1,6 +1,7 @@
 // Stand-in for the RuralSystem server: the records it keeps in memory that more than one area
 // of the client reads. JSON names are the names the client reads.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RuralServer
 {
@@ -47,5 +48,11 @@ namespace RuralServer
         public readonly List<Lecture> Lectures = new List<Lecture>();
         public readonly List<Department> Departments = new List<Department>();
         public readonly List<TimeTableEntry> TimeTable = new List<TimeTableEntry>();
+
+        /// <summary>The person whose card this is, or null.</summary>
+        private Person FindCard(string rfid)
+        {
+            return People.FirstOrDefault(p => p.RFID != null && p.RFID == rfid);
+        }
     }
 }
