@@ -39,6 +39,8 @@ namespace RuralSystem
             InitializeComponent();
             OnEditDataHandler += handler;
             this.objList = new List<object>();
+            // Mono rebuilds the grid's columns when its handle is created: create it before binding.
+            _ = this.Target_DataGridView.Handle;
             this.Target_DataGridView.DataSource = data;
             // Tab moves focus out of the grid instead of between cells.
             this.Target_DataGridView.StandardTab = true;

@@ -399,6 +399,17 @@ namespace RuralSystem
             
             InitializeComponent();
 
+            // Mono rebuilds a grid's generated columns when its handle is created, dropping the
+            // headers and hidden columns set before; each grid gets its handle before it is bound,
+            // and the full-row mode every grid ends in, so that the first bound row is selected.
+            foreach (DataGridView grid in new DataGridView[] { Home_DataGridView_Hardware, Home_DataGridView_Schedule,
+                Home_DataGridView_MovieSchedule, Students_DataGridView_Students, Trainees_1_DataGridView_TimeTable,
+                Trainees_2_DataGridView_Lecture, Trainees_3_DataGridView_Teacher, Statistics_1_DataGridView_Food })
+            {
+                _ = grid.Handle;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            }
+
             homeView = this;
             studentView = this;
             traineesView = this;

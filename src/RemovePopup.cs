@@ -35,6 +35,8 @@ namespace RuralSystem
             OnRemoveDataHandler += handler;
 
             objList = new List<object>();
+            // Mono rebuilds the grid's columns when its handle is created: create it before binding.
+            _ = Preview_DataGridView.Handle;
             // Binding comes first because the Columns lookups below find only columns generated
             // from the data source.
             Preview_DataGridView.DataSource = data;

@@ -73,6 +73,8 @@ namespace RuralSystem.Forms
             HW_DataGridView_Edit.MultiSelect = false;
             HW_DataGridView_Edit.ReadOnly = true;
             HW_DataGridView_Edit.StandardTab = true;
+            // Mono rebuilds the grid's columns when its handle is created: create it before LoadJSON binds it.
+            _ = HW_DataGridView_Edit.Handle;
             // Items are added in numeric order so that each item's index equals its value.
             // SelectedGridChange sets SelectedIndex directly from parsed numbers.
             for (int i = 0; i < 24; i++)

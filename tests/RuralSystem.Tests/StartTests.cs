@@ -135,6 +135,27 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void GridsBoundBeforeTheyAreShownKeepTheirHiddenColumnsAndHeaders()
+        {
+            standIn.Server.Devices["PC-01"] = new Device { IP = "127.0.0.1", Mac = "AA:BB:CC:DD:EE:01", State = "off" };
+            standIn.Server.People.Add(new Person { Code = "1001", Department = "인재개발원", RFID = "C1", Name = "김철수" });
+
+            MainHomeForm main = new MainHomeForm(false);
+            main.Show();
+            Application.DoEvents();
+            DataGridView devices = Get<DataGridView>(main, "Home_DataGridView_Hardware");
+            Assert.False(devices.Columns["Mac"].Visible);
+            Assert.Equal("하드웨어 식별자", devices.Columns["Name"].HeaderText);
+
+            Get<TabControl>(main, "TabMaster").SelectedTab = Get<TabPage>(main, "Tab_Student");
+            Application.DoEvents();
+            DataGridView people = Get<DataGridView>(main, "Students_DataGridView_Students");
+            Assert.False(people.Columns["RFID"].Visible);
+            Assert.Equal("사번", people.Columns["Code"].HeaderText);
+            Assert.Equal(0, people.SelectedRows[0].Index);
+        }
+
+        [Fact]
         public void OnlyTheAdministratorMayManageDevicesAndTheTimeline()
         {
             MainHomeForm main = new MainHomeForm(false);
