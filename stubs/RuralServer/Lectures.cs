@@ -58,10 +58,15 @@ namespace RuralServer
             return Success();
         }
 
+        /// <summary>Removes the lecture of LectureCd with its sign-ups, timetable entries and attendance.</summary>
         [Route("/lecture/remove")]
         private object LectureRemove(Call call)
         {
-            return Lectures.RemoveAll(l => l.LectureCode == call.Text("LectureCd")) > 0 ? Success() : Fail("해당 강의가 없습니다.");
+            string code = call.Text("LectureCd");
+            Enrolments.RemoveAll(e => e.LectureCd == code);
+            TimeTable.RemoveAll(t => t.LectureCode == code);
+            Attendances.RemoveAll(a => a.LECTURE_CODE == code);
+            return Lectures.RemoveAll(l => l.LectureCode == code) > 0 ? Success() : Fail("해당 강의가 없습니다.");
         }
 
         [Route("/professor/")]

@@ -77,6 +77,7 @@ namespace RuralServer
                 return Fail("no such code");
             People.Remove(person);
             Enrolments.RemoveAll(e => e.StdCd == person.Code);
+            Attendances.RemoveAll(a => a.STUDENT_CODE == person.Code);
             return Success();
         }
 

@@ -11,12 +11,14 @@ namespace RuralServer
             return List(TimeTable);
         }
 
-        /// <summary>A new entry (ReqTimeSchedule) under a new Index; refused when the room is taken
-        /// on that day at an overlapping time.</summary>
+        /// <summary>A new entry (ReqTimeSchedule) under a new Index; refused with no weekday, or when
+        /// the room is taken on that day at an overlapping time.</summary>
         [Route("/timetable/update")]
         private object TimeTableUpdate(Call call)
         {
             string room = call.Text("ClassCd"), day = call.Text("DayOfWeek"), start = call.Text("StartTime"), end = call.Text("EndTime");
+            if (string.IsNullOrEmpty(day))
+                return Fail("요일을 선택해 주시기 바랍니다.");
             if (TimeTable.Any(t => t.ClassCode == room && t.Day == day && string.CompareOrdinal(t.StartTime, end) < 0 && string.CompareOrdinal(start, t.EndTime) < 0))
                 return Fail("해당 시간에 이미 사용 중인 강의실입니다.");
             TimeTable.Add(new TimeTableEntry

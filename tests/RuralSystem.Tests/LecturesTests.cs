@@ -7,6 +7,7 @@ using RuralServer;
 using RuralSystem.Data;
 using RuralSystem.Data.Request;
 using RuralSystem.Data.Response;
+using RuralSystem.Forms;
 using RuralSystem.MVC.Trainees;
 using Xunit;
 using static RuralSystem.Tests.Ui;
@@ -157,8 +158,27 @@ namespace RuralSystem.Tests
 
             Assert.Equal("1", Assert.Single(standIn.Server.Lectures).LectureCode);
             Assert.Equal("1", Assert.Single(standIn.Server.Departments).ProfessorCode);
-            Assert.Equal("2", Assert.Single(standIn.Server.TimeTable).Index);
-            Assert.Equal("2", Assert.Single((List<TimeSchedule>)shown).Index);
+            Assert.Empty(standIn.Server.TimeTable);
+            Assert.Null(shown);
+        }
+
+        [Fact]
+        public void RemovingALectureDropsItsSignUpsTimetableEntriesAndAttendance()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd 10:00:00");
+            standIn.Server.Enrolments.Add(new Enrolment { StdCd = "1001", LectureCd = "2" });
+            standIn.Server.Attendances.Add(new Attendance { STUDENT_CODE = "1001", LECTURE_CODE = "1", TIME = today, CLASS_CODE = "101" });
+            standIn.Server.Attendances.Add(new Attendance { STUDENT_CODE = "1001", LECTURE_CODE = "2", TIME = today, CLASS_CODE = "102" });
+            Click(new RemovePopup(new List<ResLecture> { new ResLecture() }, d => controller.Remove("2", TraineesController.Type.Lecture), typeof(ResLecture)), "Button_OK_Click");
+
+            controller.Update(TraineesController.Type.TimeTable);
+            Assert.Equal("1", Assert.Single((List<TimeSchedule>)shown).LectureCode);
+            Assert.Empty(standIn.Server.Enrolments);
+            StudentAllAttendance form = new StudentAllAttendance(new Dictionary<string, string> { { "1001", "김교육" } }, controller.LectureDic);
+            form.Show();
+            Click(form, "Button_Check_Click");
+            Assert.Equal(new[] { "스마트팜 (code: 1)" }, Get<DataGridView>(form, "DataGridView_Attendance").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LECTURE_CODE"].Value));
+            form.Close();
         }
 
         [Fact]
@@ -196,6 +216,18 @@ namespace RuralSystem.Tests
             Assert.Equal(new[] { "시간표 등록: 해당 시간에 이미 사용 중인 강의실입니다." }, Dialogs.Closing(() =>
                 controller.Add(new ReqTimeSchedule { LectureCd = "1", ClassCd = "101", DayOfWeek = "Mon", StartTime = "11:00:00", EndTime = "12:30:00" }, TraineesController.Type.TimeTable)));
             Assert.Equal(3, standIn.Server.TimeTable.Count);
+        }
+
+        [Fact]
+        public void AddPopupWithNoWeekdayIsRefusedAndTheTimetableStillLoads()
+        {
+            AddPopup_Lecture popup = AddPopup(TraineesController.Type.TimeTable);
+            Get<ComboBox>(popup, "ComboBox_Code").SelectedItem = "드론 방제 (code: 2)";
+            Get<ComboBox>(popup, "ComboBox_Name").SelectedItem = "103호";
+            Get<DateTimePicker>(popup, "DateTimePicker_End").Value = DateTime.Today.AddHours(1);
+            Assert.Equal(new[] { "시간표 등록: 요일을 선택해 주시기 바랍니다." }, Confirm(popup));
+            controller.Update(TraineesController.Type.TimeTable);
+            Assert.Equal(new[] { "1", "2" }, ((List<TimeSchedule>)shown).Select(t => t.Index));
         }
 
         [Fact]

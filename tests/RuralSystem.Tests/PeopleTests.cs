@@ -279,5 +279,17 @@ namespace RuralSystem.Tests
             Assert.Equal(new[] { "작물학 (code: L2)", "작물학 (code: L2)" }, Column(grid, "LECTURE_CODE"));
             form.Close();
         }
+
+        [Fact]
+        public void RemovingAPersonDropsTheirAttendance()
+        {
+            SeedAttendance();
+            Click(new RemovePopup(new List<Student> { new Student() }, data => controller.Remove("1002"), typeof(Student)), "Button_OK_Click");
+            StudentAllAttendance form = new StudentAllAttendance(controller.StudentDic, lectureDic);
+            form.Show();
+            Click(form, "Button_Check_Click");
+            Assert.Equal(new[] { "김교육 (1001)" }, Column(Get<DataGridView>(form, "DataGridView_Attendance"), "STUDENT_CODE"));
+            form.Close();
+        }
     }
 }
