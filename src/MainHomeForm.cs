@@ -797,8 +797,9 @@ namespace RuralSystem
                 data = new HWDate();
             }
 
-            // The list is emptied first, so a second call (from the hardware dialog's setup
-            // callback) replaces the entries instead of adding another set.
+            // Each timer is stopped and the list emptied first, so a second call (from the hardware
+            // dialog's setup callback) replaces the entries instead of adding another running set.
+            supervisorTimerOn.ForEach(t => t.Stop());
             supervisorTimerOn.Clear();
             SupervisorTimer supervisorTimer = null;
 
@@ -907,8 +908,9 @@ namespace RuralSystem
                 data = new HWDate();
             }
 
-            // Emptied first for the same reason as the power-on list, so rebuilding after a
-            // schedule change leaves one set of entries.
+            // Stopped and emptied first for the same reason as the power-on list, so rebuilding
+            // after a schedule change leaves one running set of entries.
+            supervisorTimerOff.ForEach(t => t.Stop());
             supervisorTimerOff.Clear();
             SupervisorTimer supervisorTimer = null;
 
@@ -1489,17 +1491,17 @@ namespace RuralSystem
                 Students_DataGridView_Students.Columns["Name"].HeaderCell.Value = "이름";
                 try
                 {
-                    // Reselects the remembered row. If that row no longer exists, for example
-                    // after the last row was removed, it tries one row up and then row 0. With ten
-                    // rows, index 9 and the last row deleted, row 9 fails and row 8 is selected.
+                    // The remembered row becomes CurrentRow, which 수정 and RFID mapping read. If it
+                    // is gone (the last row was removed), it tries one row up and then row 0. With
+                    // ten rows, index 9 and the last row deleted, row 9 fails and row 8 is current.
                     if (nowSelectGridIndex <= 0)
                     {
-                        Students_DataGridView_Students[0, 0].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, 0];
                     }
                     else
                     {
                         System.Console.WriteLine("왔다 : " + nowSelectGridIndex);
-                        Students_DataGridView_Students[0, nowSelectGridIndex].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, nowSelectGridIndex];
                     }
                 }
                 catch
@@ -1514,12 +1516,12 @@ namespace RuralSystem
                     }
                     try
                     {
-                        Students_DataGridView_Students[0, nowSelectGridIndex].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, nowSelectGridIndex];
                     }
                     catch
                     {
                         nowSelectGridIndex = 0;
-                        Students_DataGridView_Students[0, 0].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, 0];
                     }
                 }
             }
@@ -1739,8 +1741,8 @@ namespace RuralSystem
             {
                 List<ResLecture> lists = null;
                 // After the outdated-lecture search, the controller's garbage list replaces the
-                // passed list. It stays that way until the all-lecture search sets isAllSearch
-                // back to true.
+                // passed list. It stays that way until the all-lecture search or the lecture name
+                // search sets isAllSearch back to true.
                 if (isAllSearch == true)
                 {
                     lists = list as List<ResLecture>;
@@ -2399,6 +2401,7 @@ namespace RuralSystem
 
             // Sort state 2 belongs to the lecture grid and is cleared before searching; 3 is the
             // department grid.
+            isAllSearch = true;
             traineesController.SortReset(2);
             traineesController.Search(key, TraineesController.Type.Lecture);
         }

@@ -48,7 +48,7 @@ namespace RuralSystem.Forms
                         
             // These seven names are refused. The match is exact, so the same name with a trailing
             // space passes.
-            if (TextBox_Name.Text.Equals("가을") || TextBox_Name.Text.Equals("농사") || TextBox_Name.Text.Equals("바다") || TextBox_Name.Text.Equals("음식") || TextBox_Name.Text.Equals("블록") || TextBox_Name.Text.Equals("새싹") || TextBox_Name.Text.Equals("노을"))
+            if (TextBox_Name.Text.Equals("가을") || TextBox_Name.Text.Equals("농사") || TextBox_Name.Text.Equals("바다") || TextBox_Name.Text.Equals("음식") || TextBox_Name.Text.Equals("블럭") || TextBox_Name.Text.Equals("새싹") || TextBox_Name.Text.Equals("노을"))
             {
                 MessageBox.Show("해당 이름으로 컨텐츠 등록을 할 수 없습니다.", "컨텐츠 등록.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;

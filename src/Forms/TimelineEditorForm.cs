@@ -433,13 +433,13 @@ namespace RuralSystem.Forms {
                 this.Upload_DataGridView.Columns["Message2"].HeaderCell.Value = "하단 메세지";
             }
 
-            // If the saved index is past the last row, or the grid is empty, selection throws. The
-            // catch leaves nothing selected instead.
+            // The saved row becomes CurrentRow, which the buttons read. Past the last row, or in an
+            // empty grid, the cell lookup throws and the catch keeps the grid's own current cell.
             try {
                 if (nowSelectGridIndex <= 0)
-                    Upload_DataGridView[1, 0].Selected = true;
+                    Upload_DataGridView.CurrentCell = Upload_DataGridView[1, 0];
                 else
-                    Upload_DataGridView[1, nowSelectGridIndex].Selected = true;
+                    Upload_DataGridView.CurrentCell = Upload_DataGridView[1, nowSelectGridIndex];
             }
             catch {
             }

@@ -40,11 +40,7 @@ namespace RuralSystem.Management
         /// </summary>
         public void SetTime(TimeSpan _time, stCallBackDelegate callback)
         {
-            if (_timer != null)
-            {
-                _timer.Dispose();
-                _timer = null;
-            }
+            Stop();
             _timeSpan = _time;
             TimeSpan dueTime = GetDueTime(DateTime.Now.TimeOfDay, _time);
             _timer = new Timer((object a) =>
@@ -56,8 +52,19 @@ namespace RuralSystem.Management
             }, callback, dueTime, new TimeSpan(24, 0, 0));
         }
         /// <summary>
-        /// NewPeriod and PrivatePeriod both need SetTime to have been called first, otherwise
-        /// _timer is null. NewPeriod does not update _timeSpan.
+        /// Disposes the timer, so the callback no longer runs.
+        /// </summary>
+        public void Stop()
+        {
+            if (_timer != null)
+            {
+                _timer.Dispose();
+                _timer = null;
+            }
+        }
+        /// <summary>
+        /// NewPeriod and PrivatePeriod both need SetTime to have been called first (and no Stop
+        /// since), otherwise _timer is null. NewPeriod does not update _timeSpan.
         /// </summary>
         public void NewPeriod(TimeSpan _time)
         {

@@ -8,6 +8,7 @@ using RuralServer;
 using RuralSystem.Data;
 using RuralSystem.Data.Response;
 using RuralSystem.Forms;
+using RuralSystem.Management;
 using RuralSystem.MVC.Home;
 using Xunit;
 using static RuralSystem.Tests.Ui;
@@ -270,6 +271,36 @@ namespace RuralSystem.Tests
             Assert.All(devices.Values, d => Assert.Equal("off", d.State));
             Assert.Equal(new[] { "꺼짐", "꺼짐" }, Column(form, "State"));
             form.Close();
+        }
+
+        [Fact]
+        public void APowerTimerReplacedByANewScheduleNoLongerFires()
+        {
+            string cwd = Directory.GetCurrentDirectory(), root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(root, "run")).FullName);
+            try
+            {
+                MainHomeForm main = new MainHomeForm(true);
+                main.Show();
+                int fired = 0;
+                SupervisorTimer old = new SupervisorTimer(DateTime.Now.DayOfWeek);
+                Get<List<SupervisorTimer>>(main, "supervisorTimerOn").Add(old);
+                // Armed to fire in 0.3 s just before the dialog's setup callback rebuilds the lists.
+                Dialogs.Closing(() => Click(main, "Home_Button_Hardware_Click"), f =>
+                {
+                    old.SetTime(DateTime.Now.TimeOfDay.Add(TimeSpan.FromMilliseconds(300)), () => fired++);
+                    ((Delegate)Get(f, "hardwareControlSetup")).DynamicInvoke();
+                    return false;
+                });
+                System.Threading.Thread.Sleep(600);
+                Assert.Equal(0, fired);
+                main.Close();
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                Directory.Delete(root, true);
+            }
         }
 
         [Fact]

@@ -126,6 +126,15 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void TheSecondUpMovesTheSameEntryAgain()
+        {
+            TimelineEditorForm form = Editor(2);
+            Click(form, "Upload_Button_Up_Click");
+            Click(form, "Upload_Button_Up_Click");
+            Assert.Equal(new[] { "1다", "2가", "3나" }, Messages());
+        }
+
+        [Fact]
         public void ModifyingSavesBothMessagesOfTheSelectedEntry()
         {
             TimelineEditorForm form = Editor(1);
@@ -152,6 +161,23 @@ namespace RuralSystem.Tests
             Assert.Equal("가", Assert.Single(Grid(form).Rows.Cast<DataGridViewRow>()).Cells["Message"].Value);
             form.Close();
             Assert.Equal("1", closedWith);
+        }
+
+        [Fact]
+        public void AddingOffersARegisteredContentAndPostsItByName()
+        {
+            standIn.Server.MediaWalls.Add(new MediaWallEntry { url = "1_a.png", Template = "단풍" });
+            TimelineEditorForm form = Editor();
+            Dialogs.Closing(() => Click(form, "Upload_Button_Add_Click"), popup =>
+            {
+                ComboBox theme = (ComboBox)Get(popup, "ComboBox_Theme");
+                Assert.Equal("단풍", theme.Items[8]);
+                theme.SelectedIndex = 8;
+                Click(popup, "Button_OK_Click");
+                return true;
+            });
+            Assert.Equal("단풍", standIn.Server.Timelines.Last().Template);
+            Assert.Equal("단풍", Grid(form)["PrivateTemplate", 3].Value);
         }
 
         /// <summary>Names the content, takes a picked file and registers it; returns the

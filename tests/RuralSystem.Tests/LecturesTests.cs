@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -114,6 +115,30 @@ namespace RuralSystem.Tests
                 new[] { added.LectureCode, added.Subject, added.ProfessorCode, added.StartDate, added.EndDate, added.ClassCode });
             Assert.Equal("3", controller.LectureDic["유기농 재배 (code: 3)"]);
             Assert.True(popup.IsDisposed);
+        }
+
+        [Fact]
+        public void NameSearchAfterTheExpiredViewShowsTheFoundLecture()
+        {
+            string cwd = Directory.GetCurrentDirectory(), root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(root, "run")).FullName);
+            try
+            {
+                MainHomeForm main = new MainHomeForm(false);
+                main.Show();
+                Get<TabControl>(main, "TabMaster").SelectedTab = Get<TabPage>(main, "Tab_Lecture");
+                Click(main, "Trainees_2_Button_Garbage_Search_Click");
+                Get<ComboBox>(main, "Trainees_2_ComboBox_Search").SelectedItem = "스마트팜 (code: 1)";
+                Click(main, "Trainees_2_Button_Search_Click");
+                DataGridView grid = Get<DataGridView>(main, "Trainees_2_DataGridView_Lecture");
+                Assert.Equal(new[] { "스마트팜", "인재개발원" }, new[] { grid["Subject", 0].Value, grid["ProfessorCode", 0].Value });
+                main.Close();
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                Directory.Delete(root, true);
+            }
         }
 
         [Fact]
