@@ -276,9 +276,7 @@ namespace RuralSystem.Tests
         [Fact]
         public void APowerTimerReplacedByANewScheduleNoLongerFires()
         {
-            string cwd = Directory.GetCurrentDirectory(), root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(root, "run")).FullName);
-            try
+            using (new WorkDirectory())
             {
                 MainHomeForm main = new MainHomeForm(true);
                 main.Show();
@@ -295,11 +293,6 @@ namespace RuralSystem.Tests
                 System.Threading.Thread.Sleep(600);
                 Assert.Equal(0, fired);
                 main.Close();
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(cwd);
-                Directory.Delete(root, true);
             }
         }
 

@@ -121,9 +121,7 @@ namespace RuralSystem.Tests
         [Fact]
         public void NameSearchAfterTheExpiredViewShowsTheFoundLecture()
         {
-            string cwd = Directory.GetCurrentDirectory(), root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(root, "run")).FullName);
-            try
+            using (new WorkDirectory())
             {
                 MainHomeForm main = new MainHomeForm(false);
                 main.Show();
@@ -134,11 +132,6 @@ namespace RuralSystem.Tests
                 DataGridView grid = Get<DataGridView>(main, "Trainees_2_DataGridView_Lecture");
                 Assert.Equal(new[] { "스마트팜", "인재개발원" }, new[] { grid["Subject", 0].Value, grid["ProfessorCode", 0].Value });
                 main.Close();
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(cwd);
-                Directory.Delete(root, true);
             }
         }
 

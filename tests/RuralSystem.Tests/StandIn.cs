@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,26 @@ namespace RuralSystem.Tests
         public void Dispose()
         {
             Server.Stop();
+        }
+    }
+
+    /// <summary>
+    /// A fresh working directory for a test that opens the main window (it keeps files in ../data),
+    /// removed afterwards.
+    /// </summary>
+    public sealed class WorkDirectory : IDisposable
+    {
+        private readonly string cwd = Directory.GetCurrentDirectory(), root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public WorkDirectory()
+        {
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(root, "run")).FullName);
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(cwd);
+            Directory.Delete(root, true);
         }
     }
 
