@@ -299,11 +299,7 @@ namespace RuralSystem.Tests
         [Fact]
         public void SchedulerSetsAndClearsADayInScheduleJsonAndCallsTheSetup()
         {
-            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(root, "run"));
-            string cwd = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(Path.Combine(root, "run"));
-            try
+            using (WorkDirectory work = new WorkDirectory())
             {
                 HardwareForm form = Open();
                 Dialogs.Closing(() => Click(form, "HW_Button_Schedule_Click"), f =>
@@ -323,16 +319,11 @@ namespace RuralSystem.Tests
                     return true;
                 });
 
-                HWScheduleDate saved = Newtonsoft.Json.JsonConvert.DeserializeObject<HWScheduleDate>(File.ReadAllText(Path.Combine(root, "data", "schedule.json")));
+                HWScheduleDate saved = Newtonsoft.Json.JsonConvert.DeserializeObject<HWScheduleDate>(File.ReadAllText(Path.Combine(work.Data, "schedule.json")));
                 Assert.Equal("7:05 ~ 18:30", saved.Mon);
                 Assert.Equal("", saved.Tue);
                 Assert.Equal(4, setups);
                 form.Close();
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(cwd);
-                Directory.Delete(root, true);
             }
         }
     }

@@ -32,12 +32,14 @@ namespace RuralSystem.Tests
     }
 
     /// <summary>
-    /// A fresh working directory for a test that opens the main window (it keeps files in ../data),
-    /// removed afterwards.
+    /// A fresh working directory for a test whose forms keep files in ../data, removed afterwards.
     /// </summary>
     public sealed class WorkDirectory : IDisposable
     {
         private readonly string cwd = Directory.GetCurrentDirectory(), root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        /// <summary>The ../data folder the forms write to.</summary>
+        public string Data => Path.Combine(root, "data");
 
         public WorkDirectory()
         {

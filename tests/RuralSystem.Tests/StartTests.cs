@@ -12,20 +12,13 @@ namespace RuralSystem.Tests
     public class StartTests : IDisposable
     {
         private readonly StandIn standIn = new StandIn();
-        private readonly string cwd = Directory.GetCurrentDirectory();
-        private readonly string work = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"), "bin");
-
-        public StartTests()
-        {
-            Directory.CreateDirectory(work);
-            Directory.SetCurrentDirectory(work);
-        }
+        private readonly WorkDirectory work = new WorkDirectory();
 
         public void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
-            Directory.SetCurrentDirectory(cwd);
+            work.Dispose();
             standIn.Dispose();
         }
 
@@ -44,7 +37,7 @@ namespace RuralSystem.Tests
             StartConnectServer form = new StartConnectServer();
             Type(form, "127", "0", "0", "1", "");
             Assert.Equal(new[] { "주소 저장: IP 주소 저장이 완료되었습니다." }, Dialogs.Closing(() => Click(form, "IP_Button_Save_Click")));
-            Assert.Contains("\"IP1\":\"127\"", File.ReadAllText(Path.Combine(work, "..", "data", "startConnectIP.json")));
+            Assert.Contains("\"IP1\":\"127\"", File.ReadAllText(Path.Combine(work.Data, "startConnectIP.json")));
 
             StartConnectServer again = new StartConnectServer();
             Click(again, "IP_Button_Loopback_Click");
@@ -62,7 +55,7 @@ namespace RuralSystem.Tests
             Type(form, "127", "0", "256", "1", "");
             Assert.Equal(new[] { "데이터 입력: IP 주소는 1 ~ 255의 숫자입니다. 다시 확인해 주세요." }, Dialogs.Closing(() => Click(form, "IP_Button_Save_Click")));
             Assert.Equal(new[] { "데이터 입력: 포트 번호를 입력해 주세요." }, Dialogs.Closing(() => Click(form, "Button_Start_Click")));
-            Assert.False(File.ReadAllText(Path.Combine(work, "..", "data", "startConnectIP.json")).Contains("256"));
+            Assert.False(File.ReadAllText(Path.Combine(work.Data, "startConnectIP.json")).Contains("256"));
         }
 
         [Fact]
