@@ -122,6 +122,10 @@ namespace RuralSystem.Tests
             AddLecture("L3", "다", -5);
             View view = new View();
             HomeController home = new HomeController(view);
+            // Sorting before the first replies leaves the lists as they are.
+            home.SortList("하드웨어", "IP 주소", 0);
+            home.SortList("등록된 강의 목록", "강의명", 0);
+            Assert.Empty(view.Updates);
             home.Update(HomeController.Type.Hardware);
             home.Update(HomeController.Type.TimeToday);
 

@@ -101,6 +101,13 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void TimetableSearchBeforeTheTimetableWasLoadedShowsTheMatches()
+        {
+            controller.Search("102", TraineesController.Type.TimeTable);
+            Assert.Equal("2", Assert.Single((List<TimeSchedule>)shown).Index);
+        }
+
+        [Fact]
         public void AddPopupRegistersALectureUnderANewCode()
         {
             AddPopup_Lecture popup = AddPopup(TraineesController.Type.Lecture);

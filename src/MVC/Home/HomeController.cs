@@ -412,9 +412,9 @@ namespace RuralSystem.MVC.Home
                             Console.WriteLine("[Response] " + URL + ": " + jsonResult);
                             break;
                     }
-                    // i is the loop variable shared by all the callbacks, so by the time they run
-                    // it usually equals Count. Whether Update() fires depends on that, not on
-                    // which reply comes in last.
+                    // The POST runs synchronously (see Request), so this callback runs inside its
+                    // own pass of the loop and i is still that device's index: the last device's
+                    // reply refreshes every list.
                     if (i == hardwareList.Count - 1)
                     {
                         Update();
@@ -459,6 +459,8 @@ namespace RuralSystem.MVC.Home
             }
             else if (type.Equals("등록된 강의 목록"))
             {
+                // Before the first lecture reply there is no list to sort, as for the devices.
+                if (timeScheduleList == null) return;
                 // The sort is done on a filtered copy. The stored timeScheduleList keeps the
                 // server's order.
                 List<ResLecture> temp = new List<ResLecture>();

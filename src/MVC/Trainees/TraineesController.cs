@@ -436,7 +436,7 @@ namespace RuralSystem.MVC.Trainees
 
         /// <summary>
         /// Reloads lectures and hands the whole list to the callback, which does its own filtering.
-        /// Unlike Update, this method does not check for a null or empty result before the loop.
+        /// Unlike Update, an empty or missing result is handed on too (as an empty list or null).
         /// </summary>
         public void GarbageUpdate(SearchAndGarbage garbage)
         {
@@ -452,9 +452,13 @@ namespace RuralSystem.MVC.Trainees
                         
                         lectureList = JSONUtil.ParseJSONToListObject<ResLecture>(data, ResLecture.GetKey());
                         LectureDic.Clear();
-                        for (int i = 0; i < lectureList.Count; i++)
+                        // A reply with no lectures parses to null, which the callback gets as it is.
+                        if (lectureList != null)
                         {
-                            LectureDic.Add($"{lectureList[i].Subject} (code: {lectureList[i].LectureCode})", lectureList[i].LectureCode);
+                            for (int i = 0; i < lectureList.Count; i++)
+                            {
+                                LectureDic.Add($"{lectureList[i].Subject} (code: {lectureList[i].LectureCode})", lectureList[i].LectureCode);
+                            }
                         }
 
                         garbage?.Invoke(lectureList);
@@ -510,9 +514,8 @@ namespace RuralSystem.MVC.Trainees
                         {
                             if (type == Type.TimeTable)
                             {
-                                // Throws if the timetable list was never loaded, because Clear
-                                // runs on null.
-                                timeScheduleList.Clear();
+                                // The timetable list may never have been loaded before a search.
+                                timeScheduleList?.Clear();
                                 timeScheduleList = JSONUtil.ParseJSONToListObject<TimeSchedule>(resData, "data");
                                 if (timeScheduleList == null || timeScheduleList.Count <= 0)
                                 {
