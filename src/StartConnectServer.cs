@@ -75,7 +75,7 @@ namespace RuralSystem
             IP_TextBox_Port.KeyPress += NumericCheck;
 
             // Three digits still allow values up to 999, which CheckTextEditIPCheck rejects on
-            // save.
+            // save and on start.
             IP_TextBox_A3.MaxLength = IP_TextBox_A4.MaxLength = IP_TextBox_A2.MaxLength = IP_TextBox_A1.MaxLength = 3;
             IP_TextBox_Port.MaxLength = 5;
 
@@ -145,6 +145,11 @@ namespace RuralSystem
             if (IP_TextBox_Port.Text.Equals(""))
             {
                 MessageBox.Show("포트 번호를 입력해 주세요.", "데이터 입력", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (!CheckTextEditIPCheck())
+            {
+                MessageBox.Show("IP 주소는 1 ~ 255의 숫자입니다. 다시 확인해 주세요.", "데이터 입력", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             SuperData.ServerURL = "http://" + int.Parse(IP_TextBox_A1.Text) + "." + int.Parse(IP_TextBox_A2.Text) + "." + int.Parse(IP_TextBox_A3.Text) + "." + int.Parse(IP_TextBox_A4.Text) + ":" + int.Parse(IP_TextBox_Port.Text);
