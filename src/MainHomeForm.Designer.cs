@@ -1949,6 +1949,7 @@ namespace RuralSystem
         #endregion
         private System.Windows.Forms.TabPage nowPage;
         private System.Windows.Forms.TabPage now3TraineesPage;
+        private System.Collections.Generic.HashSet<System.Windows.Forms.TabPage> visitedPages = new System.Collections.Generic.HashSet<System.Windows.Forms.TabPage>();
 
         private MVC.Home.HomeController homeController;
         private MVC.Students.StudentsController studentsController;

@@ -65,14 +65,14 @@ namespace RuralSystem
                 {
                     Statistics_1_DataGridView_Food.Columns["Name"].HeaderCell.Value = "이름";
                     
-                    // Every Student cell must be a key of StudentDic. An unknown code throws into
-                    // the empty catch below, which leaves that row and every later column step
-                    // unformatted.
+                    // A code that is not in StudentDic (someone removed since the meal) keeps the
+                    // name the controller gave the row, and the later columns are still formatted.
                     for(int i=0; i<  Statistics_1_DataGridView_Food.RowCount; i++)
                     {
-                        string code = Statistics_1_DataGridView_Food["Student", i].Value.ToString();
-                        string name = studentsController.StudentDic[code];
-                        Statistics_1_DataGridView_Food["Name", i].Value = name;
+                        string code = Convert.ToString(Statistics_1_DataGridView_Food["Student", i].Value);
+                        string name;
+                        if (studentsController.StudentDic.TryGetValue(code, out name))
+                            Statistics_1_DataGridView_Food["Name", i].Value = name;
                     }
                 }
 
@@ -85,10 +85,11 @@ namespace RuralSystem
 
                     for(int i =0; i < Statistics_1_DataGridView_Food.RowCount; i++)
                     {
-                        string date = Statistics_1_DataGridView_Food["Date", i].Value.ToString();
+                        DateTime date;
                         // "tt" inserts the current culture's AM/PM designator, and with "hh" the
-                        // hour reads 1 to 12.
-                        Statistics_1_DataGridView_Food["Date", i].Value = DateTime.Parse(date).ToString("[yyyy년 MM월 dd일], tt hh시 mm분");
+                        // hour reads 1 to 12. An empty date is left as it is.
+                        if (DateTime.TryParse(Convert.ToString(Statistics_1_DataGridView_Food["Date", i].Value), out date))
+                            Statistics_1_DataGridView_Food["Date", i].Value = date.ToString("[yyyy년 MM월 dd일], tt hh시 mm분");
                     }
                 }
 
@@ -98,7 +99,7 @@ namespace RuralSystem
 
                     for (int i = 0; i < Statistics_1_DataGridView_Food.RowCount; i++)
                     {
-                        string data2 = Statistics_1_DataGridView_Food["Type", i].Value.ToString();
+                        string data2 = Convert.ToString(Statistics_1_DataGridView_Food["Type", i].Value);
                         // Only the two staff department names are shown as they are; every other
                         // value is shown as "교육생".
                         if (data2.Equals("인재개발원"))
@@ -583,7 +584,7 @@ namespace RuralSystem
         /// </summary>
         private int SaveExcelFile(DataGridView dataGridView)
         {
-            SaveFileDialog dlg = new SaveFileDialog();
+            using SaveFileDialog dlg = new SaveFileDialog();
             dlg.Title = "데이터 시트 엑셀 파일 저장";
             dlg.FileName = "data";
             dlg.DefaultExt = "xlsx";
@@ -617,7 +618,9 @@ namespace RuralSystem
         {
             // Pages are matched by the tab Text from the designer, so renaming a tab there stops
             // its data from loading. index records the page shown: 0 home, 1 staff, 2 lectures, 3
-            // cafeteria. Each UpdateView returns early unless index matches its own tab.
+            // cafeteria. Each UpdateView returns early unless index matches its own tab. A page's
+            // handlers are added on its first visit only, so they run once per event.
+            bool firstVisit = visitedPages.Add(page);
             switch (page.Text)
             {
                 case "홈":
@@ -628,23 +631,25 @@ namespace RuralSystem
                     {
                         index = 1;
                         studentsController.Update();
-                        Students_DataGridView_Students.SelectionChanged += (object sender, EventArgs e) =>
-                        {
-                            StudentGridChange();
-                        };
+                        if (firstVisit)
+                            Students_DataGridView_Students.SelectionChanged += (object sender, EventArgs e) =>
+                            {
+                                StudentGridChange();
+                            };
                     }
                     break;
                 case "강의 정보":
                     index = 2;
-                    Trainees_TabControl.Selected += (object sender, TabControlEventArgs e) =>
-                    {
-                        if (now3TraineesPage != e.TabPage)
+                    if (firstVisit)
+                        Trainees_TabControl.Selected += (object sender, TabControlEventArgs e) =>
                         {
-                            now3TraineesPage = e.TabPage;
-                            Trainees_ChangeTab(now3TraineesPage);
-                        }
+                            if (now3TraineesPage != e.TabPage)
+                            {
+                                now3TraineesPage = e.TabPage;
+                                Trainees_ChangeTab(now3TraineesPage);
+                            }
 
-                    };
+                        };
                     
                     traineesController.Update(TraineesController.Type.Lecture);
                     break;
@@ -652,27 +657,30 @@ namespace RuralSystem
                     {
                         index = 3;
 
-                        // Keeps the start day no later than the end day. Only the date parts are
-                        // compared, and a wrong pick is reset to the other picker's value.
-                        Cafeteria_DateTable_Start.ValueChanged += ((object obj, EventArgs e) =>
+                        if (firstVisit)
                         {
-                            if (Cafeteria_DateTable_Start.Value.Date > Cafeteria_DateTable_End.Value.Date)
+                            // Keeps the start day no later than the end day. Only the date parts are
+                            // compared, and a wrong pick is reset to the other picker's value.
+                            Cafeteria_DateTable_Start.ValueChanged += ((object obj, EventArgs e) =>
                             {
-                                MessageBox.Show("시작일이 종료일보다 느릴 수 없습니다.",
-                                    "값이 잘못되었습니다.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                Cafeteria_DateTable_Start.Value = Cafeteria_DateTable_End.Value;
-                            }
-                        });
+                                if (Cafeteria_DateTable_Start.Value.Date > Cafeteria_DateTable_End.Value.Date)
+                                {
+                                    MessageBox.Show("시작일이 종료일보다 느릴 수 없습니다.",
+                                        "값이 잘못되었습니다.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    Cafeteria_DateTable_Start.Value = Cafeteria_DateTable_End.Value;
+                                }
+                            });
 
-                        Cafeteria_DateTable_End.ValueChanged += ((object obj, EventArgs e) =>
-                        {
-                            if (Cafeteria_DateTable_Start.Value.Date > Cafeteria_DateTable_End.Value.Date)
+                            Cafeteria_DateTable_End.ValueChanged += ((object obj, EventArgs e) =>
                             {
-                                MessageBox.Show("종료일이 시작일보다 빠를 수 없습니다.",
-                                    "값이 잘못되었습니다.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                Cafeteria_DateTable_End.Value = Cafeteria_DateTable_Start.Value;
-                            }
-                        });
+                                if (Cafeteria_DateTable_Start.Value.Date > Cafeteria_DateTable_End.Value.Date)
+                                {
+                                    MessageBox.Show("종료일이 시작일보다 빠를 수 없습니다.",
+                                        "값이 잘못되었습니다.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    Cafeteria_DateTable_End.Value = Cafeteria_DateTable_Start.Value;
+                                }
+                            });
+                        }
                     }
                     break;
             }

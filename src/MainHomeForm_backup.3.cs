@@ -148,6 +148,9 @@ namespace RuralSystem
         }
         public void StudentGridChange()
         {
+            // Mono raises SelectionChanged while the grid is rebound, with no current cell;
+            // UpdateView calls this again once the new rows are bound.
+            if (Students_DataGridView_Students.CurrentCell == null) return;
             // "데이터가 없습니다." is the text of the placeholder Dummy row. When it is current, or the
             // controller reports an empty list, every RFID and lecture control is hidden.
             if (!studentsController.CheckList() || Students_DataGridView_Students.CurrentCell.Value.ToString().Equals("데이터가 없습니다."))
@@ -337,19 +340,20 @@ namespace RuralSystem
                 Students_DataGridView_Students.Columns["Code"].HeaderCell.Value = "사번";
                 Students_DataGridView_Students.Columns["Department"].HeaderCell.Value = "부서";
                 Students_DataGridView_Students.Columns["Name"].HeaderCell.Value = "이름";
-                // Restore the previous selection. If that row no longer exists, for example after
-                // the last of 5 rows is deleted and index 5 is out of range, step back one row to
-                // index 4. If that also fails, fall back to row 0.
+                // Restore the previous row as CurrentRow, which 수정 and RFID mapping read. If that
+                // row no longer exists, for example after the last of 5 rows is deleted and index 5
+                // is out of range, step back one row to index 4. If that also fails, fall back to
+                // row 0.
                 try
                 {
                     if (nowSelectGridIndex <= 0)
                     {
-                        Students_DataGridView_Students[0, 0].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, 0];
                     }
                     else
                     {
                         Console.WriteLine("왔다 : " + nowSelectGridIndex);
-                        Students_DataGridView_Students[0, nowSelectGridIndex].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, nowSelectGridIndex];
                     }
                 }
                 catch
@@ -364,12 +368,12 @@ namespace RuralSystem
                     }
                     try
                     {
-                        Students_DataGridView_Students[0, nowSelectGridIndex].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, nowSelectGridIndex];
                     }
                     catch
                     {
                         nowSelectGridIndex = 0;
-                        Students_DataGridView_Students[0, 0].Selected = true;
+                        Students_DataGridView_Students.CurrentCell = Students_DataGridView_Students[0, 0];
                     }
                 }
             }

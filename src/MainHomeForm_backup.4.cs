@@ -613,15 +613,15 @@ namespace RuralSystem
                         Statistics_1_DataGridView_Food.Columns["Name"].HeaderCell.Value = "이름";
 
                         // Fills each Name cell from StudentDic using the row's Student value. A
-                        // Student value with no entry in StudentDic throws KeyNotFoundException,
-                        // which the empty catch below swallows, so the renaming and reformatting
-                        // after that point are skipped for the whole grid.
+                        // Student value with no entry in StudentDic keeps the row's name, and the
+                        // renaming and reformatting below still run for the whole grid.
                         for (int i = 0; i < Statistics_1_DataGridView_Food.RowCount; i++)
                         {
-                            string key = this.Statistics_1_DataGridView_Food["Student", i].Value.ToString();
-                            string value = this.studentsController.StudentDic[key];
+                            string key = Convert.ToString(this.Statistics_1_DataGridView_Food["Student", i].Value);
+                            string value;
 
-                            this.Statistics_1_DataGridView_Food["Name", i].Value = value;
+                            if (this.studentsController.StudentDic.TryGetValue(key, out value))
+                                this.Statistics_1_DataGridView_Food["Name", i].Value = value;
                         }
                     }
                     if (Statistics_1_DataGridView_Food.Columns["CashCode"] != null)
@@ -634,11 +634,12 @@ namespace RuralSystem
                         //식당 이용 일자 변경
                         for (int i = 0; i < Statistics_1_DataGridView_Food.RowCount; i++)
                         {
-                            string before = Statistics_1_DataGridView_Food["Date", i].Value.ToString();
+                            DateTime before;
                             // Rewrites the stored date as display text. tt gives the current
                             // culture's AM/PM designator and hh the 12-hour clock, so 13:05 shows
-                            // as "오후 01시 05분" under a Korean culture.
-                            Statistics_1_DataGridView_Food["Date", i].Value = DateTime.Parse(before).ToString("[yyyy년 MM월 dd일], tt hh시 mm분");
+                            // as "오후 01시 05분" under a Korean culture. An empty date is left as it is.
+                            if (DateTime.TryParse(Convert.ToString(Statistics_1_DataGridView_Food["Date", i].Value), out before))
+                                Statistics_1_DataGridView_Food["Date", i].Value = before.ToString("[yyyy년 MM월 dd일], tt hh시 mm분");
 
                         }
                     }
@@ -648,7 +649,7 @@ namespace RuralSystem
                         //인원 정보 변경
                         for (int i = 0; i < Statistics_1_DataGridView_Food.RowCount; i++)
                         {
-                            string before = Statistics_1_DataGridView_Food["Type", i].Value.ToString();
+                            string before = Convert.ToString(Statistics_1_DataGridView_Food["Type", i].Value);
                             // "인재개발원" and "연구원" are shown unchanged. Every other value, including
                             // empty, is shown as "교육생".
                             if (before.Equals("인재개발원"))
@@ -716,7 +717,8 @@ namespace RuralSystem
 
         /// <summary>
         /// System.Timers.Timer raises Elapsed on a thread-pool thread unless its
-        /// SynchronizingObject is set, so this call may run off the UI thread.
+        /// SynchronizingObject is set; the constructor sets it to this form, so this call runs on
+        /// the UI thread.
         /// </summary>
         private void OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
         {

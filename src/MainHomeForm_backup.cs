@@ -16,6 +16,7 @@ namespace RuralSystem
     {
         TabPage nowPage;
         TabPage now3TraineesPage;
+        HashSet<TabPage> visitedPages = new HashSet<TabPage>();
 
         HomeController homeController;
         StudentsController studentsController;
@@ -296,6 +297,8 @@ namespace RuralSystem
                 // scheduling calls. The Tab_Home handler above relies on it existing whenever
                 // SUPER_USER is set.
                 aTimer = new Timer(300000);
+                // Elapsed runs on the UI thread, where the hardware grid it refreshes lives.
+                aTimer.SynchronizingObject = this;
                 aTimer.Elapsed += OnTimedEvent;
                 aTimer.Enabled = true;
 
@@ -352,7 +355,7 @@ namespace RuralSystem
 
         int SaveExcelFile(DataGridView dataGridView)
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            using SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Title = "데이터 시트 엑셀 파일 저장";
             saveFileDialog.FileName = "data";
             saveFileDialog.DefaultExt = "xlsx";
@@ -380,7 +383,9 @@ namespace RuralSystem
         {
             // Dispatch is on the visible tab caption, not the control name, so renaming a caption
             // changes which branch runs. An unknown caption returns without changing index or
-            // loading anything.
+            // loading anything. A page's handlers are added on its first visit only, so they run
+            // once per event.
+            bool firstVisit = visitedPages.Add(page);
             switch (page.Text)
             {
                 default:
@@ -394,27 +399,30 @@ namespace RuralSystem
                 case "인원 관리":
                     index = 1;
                     studentsController.Update();
-                    Students_DataGridView_Students.SelectionChanged += delegate { StudentGridChange(); };
+                    if (firstVisit)
+                        Students_DataGridView_Students.SelectionChanged += delegate { StudentGridChange(); };
                     break;
                 case "강의 정보":
                     index = 2;
                     // Sub-tab changes inside the lecture tab are filtered the same way as the
                     // top-level tabs. A sub-page loads only when it differs from the last one
                     // seen.
-                    Trainees_TabControl.Selected += delegate (object sender, TabControlEventArgs e)
-                    {
-                        if (now3TraineesPage != e.TabPage)
+                    if (firstVisit)
+                        Trainees_TabControl.Selected += delegate (object sender, TabControlEventArgs e)
                         {
-                            now3TraineesPage = e.TabPage;
-                            Trainees_ChangeTab(now3TraineesPage);
-                        }
-                    };
+                            if (now3TraineesPage != e.TabPage)
+                            {
+                                now3TraineesPage = e.TabPage;
+                                Trainees_ChangeTab(now3TraineesPage);
+                            }
+                        };
                     // The timetable view is loaded on entry, matching the sub-tab that shows
                     // first.
                     traineesController.Update(TraineesController.Type.TimeTable);
                     break;
                 case "식당":
                     index = 3;
+                    if (firstVisit)
                     {
                         // The two pickers keep start <= end, compared by date only. An invalid
                         // start is pulled back to the end date.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -290,6 +291,61 @@ namespace RuralSystem.Tests
             Click(form, "Button_Check_Click");
             Assert.Equal(new[] { "김교육 (1001)" }, Column(Get<DataGridView>(form, "DataGridView_Attendance"), "STUDENT_CODE"));
             form.Close();
+        }
+
+        /// <summary>The main window on the 인원 관리 tab, as a user opens it.</summary>
+        private static T OnPeopleTab<T>(T main) where T : Form
+        {
+            main.Show();
+            Get<TabControl>(main, "TabMaster").SelectedTab = Get<TabPage>(main, "Tab_Student");
+            return main;
+        }
+
+        [Fact]
+        public void EditingARowKeepsItCurrentSoTheRFIDPanelAndMappingUseThatPerson()
+        {
+            using (new WorkDirectory())
+            {
+                foreach (Form main in new Form[] { new MainHomeForm(false), new MainHomeForm_backup(false) })
+                {
+                    DataGridView grid = Get<DataGridView>(OnPeopleTab(main), "Students_DataGridView_Students");
+                    grid.CurrentCell = grid[0, 1];
+                    Dialogs.Closing(() => Click(main, "Student_Button_Server_Edit_Click"), f =>
+                    {
+                        if (!(f is EditPopup)) return false;
+                        Click(f, "Button_OK_Click");
+                        return true;
+                    });
+                    Assert.Equal(1, grid.CurrentRow.Index);
+                    Assert.Equal("1001", Get<string>(main, "nowSelectCode"));
+                    Assert.StartsWith("이름 : 김교육", Get<Label>(main, "Label_RFID_Information").Text);
+                    main.Close();
+                }
+            }
+        }
+
+        /// <summary>How many handlers a control holds for one event (kept under a static key field
+        /// in Mono's WinForms).</summary>
+        private static int Handlers(Control control, string key)
+        {
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            return events[control.GetType().GetField(key, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)]?.GetInvocationList().Length ?? 0;
+        }
+
+        [Fact]
+        public void ComingBackToThePeopleTabDoesNotAddAnotherSelectionHandler()
+        {
+            using (new WorkDirectory())
+            {
+                foreach (Form main in new Form[] { new MainHomeForm(false), new MainHomeForm_backup(false) })
+                {
+                    TabControl tabs = Get<TabControl>(OnPeopleTab(main), "TabMaster");
+                    tabs.SelectedTab = Get<TabPage>(main, "Tab_Home");
+                    tabs.SelectedTab = Get<TabPage>(main, "Tab_Student");
+                    Assert.Equal(1, Handlers(Get<DataGridView>(main, "Students_DataGridView_Students"), "SelectionChangedEvent"));
+                    main.Close();
+                }
+            }
         }
     }
 }
