@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace RuralSystem.Common
@@ -6,7 +7,8 @@ namespace RuralSystem.Common
     {
         /// <summary>
         /// Returns true only when the file opens for read and write with no sharing; the handle is
-        /// closed right away. Any IOException, such as a missing or locked file, gives false.
+        /// closed right away. Any IOException, such as a missing or locked file, gives false, and so
+        /// does an UnauthorizedAccessException, such as a read-only file or one without write rights.
         /// </summary>
         public static bool IsAccessAble(string path)
         {
@@ -17,6 +19,10 @@ namespace RuralSystem.Common
                 stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             }
             catch (IOException)
+            {
+                return false;
+            }
+            catch (UnauthorizedAccessException)
             {
                 return false;
             }

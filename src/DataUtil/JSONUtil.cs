@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -56,7 +57,7 @@ namespace RuralSystem.DataUtil
             List<T> list = null;
             try
             {
-                list = JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(jsonData, Formatting.Indented), new JsonSerializerSettings()
+                list = JsonConvert.DeserializeObject<List<T>>(jsonData, new JsonSerializerSettings()
                 {
                     NullValueHandling = NullValueHandling.Ignore
                 });
@@ -64,9 +65,9 @@ namespace RuralSystem.DataUtil
                 for (int i=0; i<list.Count; i++){
                     Console.WriteLine(list[i]);
                 } 
-                // JObject.Parse needs an object at the root of jsonData; an array root throws
+                // jsonData is a JSON array, as the list above needs; text that is no JSON throws
                 // JsonReaderException, which is rethrown below carrying only its message.
-                var jsonObject = JObject.Parse(jsonData);
+                var jsonObject = JArray.Parse(jsonData);
                 Console.WriteLine(jsonObject);
                 Console.WriteLine("jsonObject.Count : " + jsonObject.Count);
             }
@@ -87,7 +88,7 @@ namespace RuralSystem.DataUtil
             Console.WriteLine("value : " + value);
             dynamic v = value;
             if (noParse){
-                v = "\"" + v + "\"";
+                v = JsonConvert.ToString(value);
             }
             else
             { 
@@ -105,13 +106,13 @@ namespace RuralSystem.DataUtil
                         }
                     }
                     catch (FormatException){
-                        v = "\"" + v + "\"";
+                        v = JsonConvert.ToString(value);
                     }
                 }
             }
             
             // For key "age" and value "42" this gives {\n\t"age" : 42\n}; for value "abc" the
-            // member is "age" : "abc".
+            // member is "age" : "abc". Quotes and backslashes in a quoted value are escaped.
             return "{\n\t\"" + key + "\" : " + v + "\n}";
         }
 
@@ -156,7 +157,7 @@ namespace RuralSystem.DataUtil
                     {
                         val = val.ToString();
                     }
-                    val = "\"" + val + "\"";
+                    val = JsonConvert.ToString((string)val);
                 }
                 json = json + "\"" + key[i] + "\":" + val;
                 // Commas go only between members, so there is no trailing comma.
@@ -201,9 +202,9 @@ namespace RuralSystem.DataUtil
             {
                 T[] obj = null;
 
-                // An empty key reads the whole text as an array. Any other key reads the array
-                // stored under that property of the root object. Every failure returns null.
-                if (key == "")
+                // A null or empty key reads the whole text as an array. Any other key reads the
+                // array stored under that property of the root object. Every failure returns null.
+                if (string.IsNullOrEmpty(key))
                 {
                     obj = JsonConvert.DeserializeObject<T[]>(jsonData);
                 }
@@ -258,8 +259,16 @@ namespace RuralSystem.DataUtil
                     }
                     catch
                     {
-                        JObject jObject = dic[key];
-                        json = JsonConvert.SerializeObject(jObject);
+                        // A missing key or a plain value under it gives default(T).
+                        try
+                        {
+                            JObject jObject = dic[key];
+                            json = JsonConvert.SerializeObject(jObject);
+                        }
+                        catch
+                        {
+                            return default(T);
+                        }
                     }
                     Console.WriteLine(json);
                     Console.WriteLine("default(T) : " + default(T));
@@ -365,9 +374,10 @@ namespace RuralSystem.DataUtil
                 while (!csvReader.EndOfStream)
                 {
                     var line = csvReader.ReadLine();
-                    // Every comma splits a field; quotes in the line are not interpreted.
+                    // Every comma splits a field; quotes in the line are not interpreted. A line with
+                    // no comma is split at pipes instead.
                     var values = line.Split(',');
-                    if(values == null)
+                    if(values.Length == 1)
                     {
                         values = line.Split('|');
                     }
@@ -391,12 +401,13 @@ namespace RuralSystem.DataUtil
             }
             string[][] values1 = rows.ToArray();
             string[] values2;
-            // Without headers, the first kept row supplies the property names. The loop below
-            // starts at row 1, so the first row is never written, even when headers are given.
+            // Without headers, the first kept row supplies the property names; with no kept row
+            // there are none and the result is an empty array. The loop below starts at row 1, so
+            // the first row is never written, even when headers are given.
             if (headers == null)
             {
-                values2 = new string[values1[0].Length];
-                for (int i = 0; i < values1[0].Length; i++)
+                values2 = new string[values1.Length == 0 ? 0 : values1[0].Length];
+                for (int i = 0; i < values2.Length; i++)
                 {
                     values2[i] = values1[0][i];
                 }
@@ -436,22 +447,24 @@ namespace RuralSystem.DataUtil
                         {
                             try
                             {
-                                // Fields that DateTime.Parse accepts under the current culture are
-                                // rewritten as yyyy-MM-dd, and the rest stay as text. Every field
-                                // is written quoted.
-                                val = DateTime.Parse(val.ToString()).ToString("yyyy-MM-dd");
+                                // Fields written in a short date pattern of the current culture
+                                // (how a date cell reads in CSV) are rewritten as yyyy-MM-dd, and
+                                // the rest, such as 1.5 or 3-4, stay as text. Every field is
+                                // written quoted, with its quotes and backslashes escaped.
+                                val = DateTime.ParseExact(val.ToString(), CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns('d'),
+                                    CultureInfo.CurrentCulture, DateTimeStyles.None).ToString("yyyy-MM-dd");
                             }
                             catch (FormatException)
                             {
                                 val = val.ToString();
                             }
-                            val = "\"" + val + "\"";
+                            val = JsonConvert.ToString((string)val);
                             
                         }
                         // A row with more fields than there are header names indexes past values2.
                         // The IndexOutOfRangeException is caught below and shown to the user as a
                         // warning.
-                        json = json + front + "\t\t\"" + values2[j] + "\":" + val;
+                        json = json + front + "\t\t" + JsonConvert.ToString(values2[j]) + ":" + val;
                         
                         if(j+1 < values1[i].Length)
                         {

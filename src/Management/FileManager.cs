@@ -26,27 +26,32 @@ namespace RuralSystem.Management
             {
                 File.Create(directory + @"\" + fileName).Close();
             }
-            // Encoding.Default is the system ANSI code page, while WriteFile writes UTF-8. Text
-            // outside ASCII may not survive a round trip.
-            StreamReader ReadGradeData = new StreamReader(directory + @"\" + fileName, Encoding.Default);
+            // Read as UTF-8, the encoding WriteFile writes, so text outside ASCII survives a round
+            // trip.
+            StreamReader ReadGradeData = new StreamReader(directory + @"\" + fileName, Encoding.UTF8);
             return ReadGradeData;
         }
-        public static void WriteFile(string directory, string fileName, string data)
+        /// <summary>
+        /// Returns false when the file could not be written.
+        /// </summary>
+        public static bool WriteFile(string directory, string fileName, string data)
         {
             try
             {
                 // false overwrites the file. An IOException, for example from a file locked by
-                // another program, is shown to the user instead of being thrown.
+                // another program or a missing folder, is shown to the user instead of being thrown.
                 using (StreamWriter writer = new StreamWriter(directory + @"\" + fileName, false))
                 {
                     writer.Write(data);
                     writer.Close();
                 }
+                return true;
             }
             catch (IOException ex)
             {
                 Console.WriteLine(ex.Message);
-                MessageBox.Show("현재 파일이 열려 있으므로 수정할 수 없습니다.", "저장 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("파일을 저장할 수 없습니다.\n" + ex.Message, "저장 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
         }
     }

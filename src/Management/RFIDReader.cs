@@ -47,6 +47,7 @@ namespace RuralSystem.Management
                 string indata = ((SerialPort)sender).ReadExisting();
                 Console.WriteLine("Data PinChanged:");
                 Console.Write(indata);
+                OnReadRFIDText?.Invoke(indata);
             };
             // The handler is attached after Open. Data that arrives earlier is read on the next
             // DataReceived event.
@@ -77,8 +78,8 @@ namespace RuralSystem.Management
             Console.WriteLine("Data Received:");
             Console.Write(indata);
 
-            // Throws NullReferenceException if Initialize was never given a handler.
-            OnReadRFIDText(indata);
+            // Nothing is raised while no handler is attached.
+            OnReadRFIDText?.Invoke(indata);
         }
         public void Dispose()
         {
@@ -86,8 +87,8 @@ namespace RuralSystem.Management
                 _serialPort.Close();
         }
         /// <summary>
-        /// No user input is read. The first listed port is always chosen, and with no ports tmp[0]
-        /// throws IndexOutOfRangeException.
+        /// No user input is read. The first listed port is always chosen; with no ports the default
+        /// is kept.
         /// </summary>
         static string SetPortName(string defaultPortName)
         {
@@ -102,7 +103,7 @@ namespace RuralSystem.Management
                 tmp[count++] = s;
             }
             Console.Write("Enter COM port value (Default: {0}): ", defaultPortName);
-            portName = tmp[0];
+            portName = tmp.Length > 0 ? tmp[0] : "";
             if (portName == "" || !(portName.ToUpper()).StartsWith("COM"))
             {
                 portName = defaultPortName;

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
+using RuralSystem.Common;
 using RuralSystem.Data;
+using RuralSystem.DataUtil;
 using RuralSystem.Web;
 using Xunit;
 
@@ -67,6 +70,24 @@ namespace RuralSystem.Tests
             Assert.Equal("0:00 ~ 23:59", back.Fri);
             Assert.Equal("", back.Tue);
             Assert.Equal("", date.ReBack("", "Mon").Mon);
+        }
+
+        [Fact]
+        public void IsAccessAbleIsFalseForAPathItMayNotWrite()
+        {
+            // A folder gives the UnauthorizedAccessException that a read-only file gives (root,
+            // who runs these tests, may write read-only files).
+            Assert.False(Access.IsAccessAble(Path.GetTempPath()));
+        }
+
+        [Fact]
+        public void JSONReadersTakeAnArrayWithNoKeyAndGiveDefaultForAKeyWithNoList()
+        {
+            string people = "[{\"Code\":\"1001\",\"Name\":\"김교육\"}]";
+            Assert.Equal("김교육", JSONUtil.ParseClassToJSON<Student>(people).Single().Name);
+            Assert.Equal("1001", JSONUtil.ParseJSONToArray<Student>(people).Single().Code);
+            Assert.Null(JSONUtil.ParseJSONToObject<Result>("{\"result\":\"fail\"}", "data"));
+            Assert.Null(JSONUtil.ParseJSONToObject<Result>("{\"data\":\"none\"}", "data"));
         }
     }
 }

@@ -199,6 +199,21 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void ADeviceNamedWithQuotesIsRegisteredAndSwitchedOn()
+        {
+            SignIPForm sign = new SignIPForm(() => { });
+            sign.Show();
+            Fill(sign, "로비 \"A\"", "10.0.0.5", "0A:0B:0C:0D:0E:0F");
+            Assert.Empty(Dialogs.Closing(() => Find<Button>(sign, "Button_OK").PerformClick()));
+            Assert.Equal("10.0.0.5", devices["로비 \"A\""].IP);
+
+            HardwareForm form = Open(2);
+            Dialogs.Closing(() => Click(form, "HW_Button_AccountPowerState_Click"), Yes);
+            Assert.Equal("on", devices["로비 \"A\""].State);
+            form.Close();
+        }
+
+        [Fact]
         public void EditButtonChangesTheSelectedDevicesIPThroughEditPopup()
         {
             HardwareForm form = Open(1);

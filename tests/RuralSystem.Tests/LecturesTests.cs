@@ -92,6 +92,9 @@ namespace RuralSystem.Tests
             Assert.Equal("2", Assert.Single((List<ResProfessor>)shown).ProfessorCode);
             controller.Search("102", TraineesController.Type.TimeTable);
             Assert.Equal("2", Assert.Single((List<TimeSchedule>)shown).Index);
+            standIn.Server.Lectures.Add(new Lecture { LectureCode = "3", Subject = "\"스마트팜\" 심화", ProfessorCode = "1", StartDate = "2020-01-01", EndDate = "2099-12-31", ClassCode = "103" });
+            controller.Search("\"스마트팜\"", TraineesController.Type.Lecture);
+            Assert.Equal("3", Assert.Single((List<ResLecture>)shown).LectureCode);
 
             Assert.Equal(new[] { "검색: 해당 강의는 등록되지 않았습니다.", "검색: 해당 강의실은 없습니다." }, Dialogs.Closing(() =>
             {
