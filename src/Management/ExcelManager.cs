@@ -96,8 +96,14 @@ namespace RuralSystem.Management
             catch
             {
                 Console.WriteLine(" --catch()");
-                xlWorkBook.Close(false, missing, missing);
-                xlApp.Quit();
+                if (xlWorkBook != null)
+                {
+                    xlWorkBook.Close(false, missing, missing);
+                }
+                if (xlApp != null)
+                {
+                    xlApp.Quit();
+                }
 
                 ReleaseExcelObject(xlWorkSheet);
                 ReleaseExcelObject(xlWorkBook);
@@ -119,7 +125,7 @@ namespace RuralSystem.Management
                 xlApp = new Excel.Application();
 
                 // This works on the workbook that is active in a newly started instance, not on a
-                // file path.
+                // file path. A newly started instance has none, so nothing is added then.
                 xlWorkBook = xlApp.ActiveWorkbook;
                 int totalSheet = xlWorkBook.Sheets.Count;
 
@@ -135,7 +141,10 @@ namespace RuralSystem.Management
             }
             finally
             {
-                xlWorkBook.Close(true, Type.Missing, Type.Missing);
+                if (xlWorkBook != null)
+                {
+                    xlWorkBook.Close(true, Type.Missing, Type.Missing);
+                }
                 xlApp.Quit();
 
                 ReleaseExcelObject(xlWorkSheet);
@@ -220,9 +229,9 @@ namespace RuralSystem.Management
 
                 _SaveExcelToCSV(filePath, sheetNumber);
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("제대로 된 인덱스가 아닌데?");
+                MessageBox.Show("제대로 된 인덱스가 아닌데?\n" + ex.Message);
             }
             finally
             {
@@ -258,9 +267,12 @@ namespace RuralSystem.Management
                 nameDic.Add(oSheet.Name, i);
             }
 
-            // This closes the workbooks but does not quit the application or release its COM
-            // objects.
+            // The workbooks are closed, then the application quits and its objects are released.
             oXLApp.Workbooks.Close();
+            oXLApp.Quit();
+
+            ReleaseExcelObject(oBook);
+            ReleaseExcelObject(oXLApp);
 
             return nameDic;
         }
@@ -299,7 +311,10 @@ namespace RuralSystem.Management
             }
             catch (System.Runtime.InteropServices.COMException comEx)
             {
+                // No CSV was written, so no path is returned: a file left from an earlier run
+                // would be read as this sheet.
                 Console.WriteLine(comEx.Message);
+                return null;
             }
             catch (Exception)
             {
@@ -384,10 +399,14 @@ namespace RuralSystem.Management
                 }
                 catch
                 {
+                    MessageBox.Show("JSON 파일을 저장할 수 없습니다.", "저장 오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
-                    xlWorkBook.Close(true, Type.Missing, Type.Missing);
+                    if (xlWorkBook != null)
+                    {
+                        xlWorkBook.Close(true, Type.Missing, Type.Missing);
+                    }
                     xlApp.Quit();
 
                     ReleaseExcelObject(xlWorkSheet);
@@ -444,10 +463,14 @@ namespace RuralSystem.Management
             }
             catch
             {
+                MessageBox.Show("JSON 파일을 저장할 수 없습니다.", "저장 오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
-                xlWorkBook.Close(true, Type.Missing, Type.Missing);
+                if (xlWorkBook != null)
+                {
+                    xlWorkBook.Close(true, Type.Missing, Type.Missing);
+                }
                 xlApp.Quit();
 
                 ReleaseExcelObject(xlWorkSheet);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Newtonsoft.Json.Linq;
@@ -84,7 +85,8 @@ namespace RuralSystem.Tests
             Assert.Equal("홍길동", data[2, 1]);
             Assert.Null(data[3, 3]);
 
-            Assert.Equal(new[] { ": 제대로 된 인덱스가 아닌데?" }, Dialogs.Closing(() => data = ExcelManager.GetSheetData(book, 3)));
+            Assert.Equal(new[] { ": 제대로 된 인덱스가 아닌데?\nInvalid index. (Exception from HRESULT: 0x8002000B (DISP_E_BADINDEX))" },
+                Dialogs.Closing(() => data = ExcelManager.GetSheetData(book, 3)));
             Assert.Null(data);
         }
 
@@ -120,6 +122,48 @@ namespace RuralSystem.Tests
 
             string file = Path.Combine(folder, "명단.xlsx_부서_" + DateTime.Now.ToString("yyyy-MM-dd") + ".json");
             Assert.Equal("행정부", (string)JArray.Parse(File.ReadAllText(file))[0]["부서명"]);
+        }
+
+        [Fact]
+        public void GetStringExcelToJSONKeepsDecimalsAndBackslashesAndReadsAnEmptySheet()
+        {
+            using (XLWorkbook wb = new XLWorkbook(book))
+            {
+                IXLWorksheet rooms = wb.AddWorksheet("강의실");
+                rooms.Cell(1, 1).Value = "층";
+                rooms.Cell(1, 2).Value = "자료";
+                rooms.Cell(2, 1).Value = 1.5;
+                rooms.Cell(2, 2).Value = "D:\\자료\\2024";
+                wb.AddWorksheet("빈 시트");
+                wb.Save();
+            }
+            string json = null, empty = null;
+            Assert.Empty(Dialogs.Closing(() =>
+            {
+                json = ExcelManager.GetStringExcelToJSON(book, 3, "data");
+                empty = ExcelManager.GetStringExcelToJSON(book, 4, "data");
+            }));
+
+            JToken row = JObject.Parse(json)["data"].Single();
+            Assert.Equal("1.5", (string)row["층"]);
+            Assert.Equal("D:\\자료\\2024", (string)row["자료"]);
+            Assert.Empty(JObject.Parse(empty)["data"]);
+        }
+
+        [Fact]
+        public void SaveJSONFileSaysSoWhenTheWorkbookCannotBeOpened()
+        {
+            string folder = Path.Combine(dir, "out");
+            List<string> shown = Dialogs.Closing(() => ExcelManager.SaveJSONFile(Path.Combine(dir, "없음.xlsx"), 1, folder));
+
+            Assert.Equal("저장 오류: JSON 파일을 저장할 수 없습니다.", shown.Last());
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        [Fact]
+        public void AddSheetWithNoOpenWorkbookReturns()
+        {
+            Assert.Empty(Dialogs.Closing(() => ExcelManager.AddSheet("추가")));
         }
     }
 }
