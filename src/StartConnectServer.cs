@@ -128,7 +128,8 @@ namespace RuralSystem
 
             Console.WriteLine("json : " + json);
 
-            FileManager.WriteFile(dataDir, "startConnectIP.json", json);
+            // WriteFile has already told the user when the file could not be written.
+            if (!FileManager.WriteFile(dataDir, "startConnectIP.json", json)) return;
             // Reloading makes thisIP hold what was written, so the macro button returns the saved
             // values.
             LoadJSON();
