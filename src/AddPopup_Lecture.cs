@@ -225,6 +225,12 @@ namespace RuralSystem
                         return;
                     }
 
+                    if(ComboBox_DaySelect.SelectedIndex == -1)
+                    {
+                        MessageBox.Show("요일을 선택해 주시기 바랍니다.", "데이터 미적용", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+
                     if(ComboBox_Name.SelectedIndex == 0)
                     {
                         MessageBox.Show("강의실을 선택해 주시기 바랍니다.", "데이터 미적용", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -24,7 +24,7 @@ namespace RuralSystem
         /// </summary>
         private Type type;
 
-        private Dictionary<string, string> editDictionary;
+        private Dictionary<string, string> editDictionary = new Dictionary<string, string>();
 
         public delegate void EditData_Handler(object data);
         private event EditData_Handler OnEditDataHandler;
@@ -304,8 +304,14 @@ namespace RuralSystem
                 if(selectedColumnCount == 1)
                 {
                     // Key presses admit only digits and each box holds up to three characters, so
-                    // a part typed from the keyboard ranges 0 to 999 and only the upper bound
-                    // needs checking. An empty box makes int.Parse throw FormatException.
+                    // a part typed from the keyboard ranges 0 to 999 and, once no box is empty, only
+                    // the upper bound needs checking.
+                    if (IP_TextBox_A1.Text.Equals("") || IP_TextBox_A2.Text.Equals("") || IP_TextBox_A3.Text.Equals("") || IP_TextBox_A4.Text.Equals(""))
+                    {
+                        MessageBox.Show("빈 글자는 넣을 수 없습니다.", "내용이 비었습니다.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+
                     if (int.Parse(IP_TextBox_A1.Text) > 255 || int.Parse(IP_TextBox_A2.Text) > 255
                         || int.Parse(IP_TextBox_A3.Text) > 255 || int.Parse(IP_TextBox_A4.Text) > 255)
                     {
@@ -475,16 +481,22 @@ namespace RuralSystem
                         this.Edit_Button_Apply.Location = new Point(xPos + 10, yPos);
                     }
 
+                    // Removed first, so that selecting the IP column again does not add a second
+                    // digit-only handler that the MAC column's single removal would leave behind.
+                    this.IP_TextBox_A1.KeyPress -= keyHandler;
                     this.IP_TextBox_A1.KeyPress += keyHandler;
                     this.IP_TextBox_A1.Visible = true;
                     // Three digits per part, so values up to 999 reach the range check in Apply.
                     this.IP_TextBox_A1.MaxLength = 3;
+                    this.IP_TextBox_A2.KeyPress -= keyHandler;
                     this.IP_TextBox_A2.KeyPress += keyHandler;
                     this.IP_TextBox_A2.Visible = true;
                     this.IP_TextBox_A2.MaxLength = 3;
+                    this.IP_TextBox_A3.KeyPress -= keyHandler;
                     this.IP_TextBox_A3.KeyPress += keyHandler;
                     this.IP_TextBox_A3.Visible = true;
                     this.IP_TextBox_A3.MaxLength = 3;
+                    this.IP_TextBox_A4.KeyPress -= keyHandler;
                     this.IP_TextBox_A4.KeyPress += keyHandler;
                     this.IP_TextBox_A4.Visible = true;
                     this.IP_TextBox_A4.MaxLength = 3;

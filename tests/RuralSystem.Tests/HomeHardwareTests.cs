@@ -219,6 +219,27 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void EditPopupRefusesAnEmptyIPPartAndTakesHexInTheMacAfterTheIPWasChosenTwice()
+        {
+            Hardware device = new Hardware { Name = "PC-1", IP = "10.0.0.10", Mac = "AA:BB:CC:DD:EE:01", State = "꺼짐" };
+            EditPopup popup = new EditPopup(new List<Hardware> { device }, d => { }, typeof(Hardware), null);
+            popup.Show();
+            DataGridView grid = Find<DataGridView>(popup, "Target_DataGridView");
+            grid.CurrentCell = grid[1, 0];
+            Find<TextBox>(popup, "IP_TextBox_A4").Text = "";
+            Assert.Equal(new[] { "내용이 비었습니다.: 빈 글자는 넣을 수 없습니다." }, Dialogs.Closing(() => Find<Button>(popup, "Edit_Button_Apply").PerformClick()));
+            Assert.Equal("10.0.0.10", device.IP);
+
+            grid.CurrentCell = grid[0, 0];
+            grid.CurrentCell = grid[1, 0];
+            grid.CurrentCell = grid[2, 0];
+            KeyPressEventArgs key = new KeyPressEventArgs('F');
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<TextBox>(popup, "IP_TextBox_A1"), new object[] { key });
+            Assert.False(key.Handled);
+            popup.Close();
+        }
+
+        [Fact]
         public void RemoveButtonRemovesTheSelectedDeviceThroughRemovePopup()
         {
             HardwareForm form = Open(0);

@@ -168,6 +168,17 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void EditPopupForALectureWithNoDepartmentListStillOpensTheDepartmentColumn()
+        {
+            EditPopup popup = new EditPopup(new List<ResLecture> { new ResLecture { LectureCode = "1", Subject = "스마트팜", ProfessorCode = "인재개발원", StartDate = "2020-01-01", EndDate = "2099-12-31", ClassCode = "101호" } }, d => { }, typeof(ResLecture));
+            popup.Show();
+            DataGridView grid = Get<DataGridView>(popup, "Target_DataGridView");
+            grid.CurrentCell = grid[2, 0];
+            Assert.Equal(new object[] { "- 부서 선택 -" }, Get<ComboBox>(popup, "Edit_ComboBox").Items.Cast<object>());
+            popup.Close();
+        }
+
+        [Fact]
         public void RemovePopupRemovesALectureADepartmentAndATimetableEntry()
         {
             Click(new RemovePopup(new List<ResLecture> { new ResLecture() }, d => controller.Remove("2", TraineesController.Type.Lecture), typeof(ResLecture)), "Button_OK_Click");
@@ -243,7 +254,10 @@ namespace RuralSystem.Tests
             Get<ComboBox>(popup, "ComboBox_Code").SelectedItem = "드론 방제 (code: 2)";
             Get<ComboBox>(popup, "ComboBox_Name").SelectedItem = "103호";
             Get<DateTimePicker>(popup, "DateTimePicker_End").Value = DateTime.Today.AddHours(1);
-            Assert.Equal(new[] { "시간표 등록: 요일을 선택해 주시기 바랍니다." }, Confirm(popup));
+            Assert.Equal(new[] { "데이터 미적용: 요일을 선택해 주시기 바랍니다." }, Dialogs.Closing(() => Click(popup, "Button_Add_Click")));
+            Assert.Null(Get<DataGridView>(popup, "Preview_DataGridView").DataSource);
+            Assert.Equal(new[] { "시간표 등록: 요일을 선택해 주시기 바랍니다." }, Dialogs.Closing(() =>
+                controller.Add(new ReqTimeSchedule { LectureCd = "2", ClassCd = "103", StartTime = "00:00:00", EndTime = "01:00:00" }, TraineesController.Type.TimeTable)));
             controller.Update(TraineesController.Type.TimeTable);
             Assert.Equal(new[] { "1", "2" }, ((List<TimeSchedule>)shown).Select(t => t.Index));
         }
