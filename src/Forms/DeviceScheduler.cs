@@ -163,7 +163,10 @@ namespace RuralSystem.Forms
                 LoadJSON();
                 TimeEvent();
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show("스케줄을 저장하지 못했습니다.", "데이터 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void HW_Button_Reset_Click(object sender, EventArgs e)
@@ -190,7 +193,7 @@ namespace RuralSystem.Forms
         {
             // Rebinding the grid below raises SelectionChanged. While this is false,
             // SelectedGridChange ignores those events, so it never reads _HWDate before the code
-            // below has refilled it. It is set back to true at the end of a successful load.
+            // below has refilled it. It is set back to true at the end of the load.
             clickChange = false;
             var path = Directory.GetParent(Directory.GetCurrentDirectory()) + "\\data";
 
@@ -218,9 +221,11 @@ namespace RuralSystem.Forms
             if (scheduleData == null)
             {
                 scheduleData = new HWScheduleDate();
+                HWScheduleList.Clear();
                 HWScheduleList.Add(scheduleData);
                 UpdateView(HWScheduleList);
                 HW_DataGridView_Edit[nowSelectGridIndex, 0].Selected = true;
+                clickChange = true;
                 return;
             }
             HWScheduleList.Clear();

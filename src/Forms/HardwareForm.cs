@@ -221,6 +221,11 @@ namespace RuralSystem.Forms
             nowSelectGridIndex = HW_DataGridView.CurrentRow.Index;
 
             DataGridViewSelectedRowCollection collection = HW_DataGridView.SelectedRows;
+            if (collection.Count <= 0)
+            {
+                MessageBox.Show("전원을 제어할 기기를 선택해 주세요.", "데이터 오류", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             string[] stringArr = new string[collection[0].Cells.Count];
             for (int i = 0; i < collection[0].Cells.Count; i++)
             {
@@ -382,8 +387,8 @@ namespace RuralSystem.Forms
             catch
             {
                 // When the stored index is past the last row, for example after the last row was
-                // removed, this steps back one row. It steps back only once.
-                nowSelectGridIndex--;
+                // removed, the last row is selected instead.
+                nowSelectGridIndex = HW_DataGridView.RowCount - 1;
                 HW_DataGridView[0, nowSelectGridIndex].Selected = true;
             }
         }

@@ -269,6 +269,17 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void PowerButtonWithNoRowSelectedAsksForADevice()
+        {
+            HardwareForm form = Open(1);
+            Find<RadioButton>(form, "HW_Radio_PowerOff").Checked = true;
+            Grid(form).ClearSelection();
+            Assert.Equal(new[] { "데이터 오류: 전원을 제어할 기기를 선택해 주세요." }, Dialogs.Closing(() => Click(form, "HW_Button_AccountPowerState_Click"), Yes));
+            Assert.Equal("on", devices["PC-2"].State);
+            form.Close();
+        }
+
+        [Fact]
         public void PowerForADeviceWithABadMacShowsTheMacMessageAndKeepsItsState()
         {
             devices["PC-1"].Mac = "AA:BB:CC:DD:EE";
@@ -345,6 +356,29 @@ namespace RuralSystem.Tests
                 Assert.Equal("", saved.Tue);
                 Assert.Equal(4, setups);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void SchedulerWithAnUnreadableFileStillTakesADayAndReportsASaveThatFails()
+        {
+            using (WorkDirectory work = new WorkDirectory())
+            {
+                string file = Path.Combine(Directory.CreateDirectory(work.Data).FullName, "schedule.json");
+                File.WriteAllText(file, "not json");
+                DeviceScheduler scheduler = new DeviceScheduler(() => setups++);
+                scheduler.Show();
+                DataGridView grid = Find<DataGridView>(scheduler, "HW_DataGridView_Edit");
+                grid.CurrentCell = grid[1, 0];
+                Assert.Equal("월요일", Find<TextBox>(scheduler, "HW_Textbox_SelectedDay").Text);
+                Find<ComboBox>(scheduler, "HW_Combobox_End_Hour").SelectedIndex = 18;
+                Click(scheduler, "HW_Button_Apply_Click");
+                Assert.Equal("0:00 ~ 18:00", Newtonsoft.Json.JsonConvert.DeserializeObject<HWScheduleDate>(File.ReadAllText(file)).Mon);
+
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                Assert.Equal(new[] { "데이터 오류: 스케줄을 저장하지 못했습니다." }, Dialogs.Closing(() => Click(scheduler, "HW_Button_Apply_Click")));
+                scheduler.Close();
             }
         }
     }
