@@ -77,11 +77,10 @@ namespace RuralSystem.Forms
                     string fileName = openFileDialog.SafeFileName;
                     string fullFilename = openFileDialog.FileName;
                     fullFilename.Replace(fileName, "");
-                    string extension = Path.GetExtension(fullFilename);
+                    string extension = Path.GetExtension(fullFilename).ToLower();
                     themeName = TextBox_Name.Text;
 
-                    // Extension checks are case-sensitive, so "photo.JPG" lands in the unsupported
-                    // branch.
+                    // The extension is compared in lower case, so "photo.JPG" counts as an image.
                     if (extension.Equals(".bmp") || extension.Equals(".jpg") || extension.Equals(".jpeg") || extension.Equals(".png"))
                     {
                         Lebel_Information.Text = "컨텐츠 테마 이름 : " + TextBox_Name.Text + "\n\n타입 : 이미지\n\n이름 : " + fileName + "\n\nURL : " + fullFilename;
@@ -157,8 +156,8 @@ namespace RuralSystem.Forms
                 Progressbar_Upload.Value = int.Parse(Math.Truncate(((double)e.BytesSent / (double)e.TotalBytesToSend) * 100).ToString());
             }, delegate (object sender, UploadFileCompletedEventArgs e)
             {
-                // A decode or parse error is only written to the console, and the loading label
-                // and progress bar are left as they are.
+                // A failed upload (reading e.Result then throws) or a reply that cannot be read is
+                // shown to the user as a failed upload.
                 try
                 {
                     String res = Encoding.UTF8.GetString(e.Result);
@@ -183,6 +182,9 @@ namespace RuralSystem.Forms
                 catch(Exception ex)
                 {
                     Console.WriteLine("Return Execption : " + ex);
+                    MessageBox.Show("업로드에 실패했습니다. 잠시 후에 다시 시도해 주세요.", "컨텐츠 등록.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    Label_Loading.Visible = false;
+                    Progressbar_Upload.Value = 0;
                 }
             });
         }

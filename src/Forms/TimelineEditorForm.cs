@@ -237,11 +237,10 @@ namespace RuralSystem.Forms {
             Console.WriteLine("target order : " + targetData.Order);
 
             string[] keys = new string[] { "Index", "Order" };
-            // The moved entry's order drops by two so it falls below the neighbour's unchanged
-            // order: target 3 and neighbour 2 send 1 and 2. UpdateView then renumbers the list
-            // from 1.
-            string[] target = new string[] { targetData.Index.ToString(), (targetData.Order - 2).ToString() };
-            string[] before = new string[] { beforeData.Index.ToString(), beforeData.Order.ToString() };
+            // The two entries trade orders: target 3 and neighbour 2 send 2 and 3. UpdateView then
+            // renumbers the list from 1.
+            string[] target = new string[] { targetData.Index.ToString(), beforeData.Order.ToString() };
+            string[] before = new string[] { beforeData.Index.ToString(), targetData.Order.ToString() };
 
             string jsonTarget = JSONUtil.ParseKeyValueToJSON(keys, target);
             string jsonBefore = JSONUtil.ParseKeyValueToJSON(keys, before);
@@ -263,7 +262,7 @@ namespace RuralSystem.Forms {
 
                         switch (res2.StatusCode) {
                             case System.Net.HttpStatusCode.OK:
-                                string resValue = new StreamReader(res1.GetResponseStream()).ReadToEnd();
+                                string resValue = new StreamReader(res2.GetResponseStream()).ReadToEnd();
                                 // Mono holds a connection until its reply is closed, and the reload below would wait for a third.
                                 res1.Close();
                                 Console.WriteLine("[Response] " + URL_schedule + " : " + resValue);
@@ -297,10 +296,10 @@ namespace RuralSystem.Forms {
             Console.WriteLine("After order : " + afterData.Order);
 
             string[] keys = new string[] { "Index", "Order" };
-            string[] target = new string[] { targetData.Index.ToString(), targetData.Order.ToString() };
-            // Mirror of the up move: the lower neighbour's order drops by two so it sorts ahead of
-            // the target. Target 3 and neighbour 4 send 3 and 2.
-            string[] after = new string[] { afterData.Index.ToString(), (afterData.Order - 2).ToString() };
+            string[] target = new string[] { targetData.Index.ToString(), afterData.Order.ToString() };
+            // Mirror of the up move: the two entries trade orders. Target 3 and neighbour 4 send 4
+            // and 3.
+            string[] after = new string[] { afterData.Index.ToString(), targetData.Order.ToString() };
 
             string jsonTarget = JSONUtil.ParseKeyValueToJSON(keys, target);
             string jsonAfter = JSONUtil.ParseKeyValueToJSON(keys, after);
@@ -320,7 +319,7 @@ namespace RuralSystem.Forms {
 
                         switch (res2.StatusCode) {
                             case System.Net.HttpStatusCode.OK:
-                                string resValue = new StreamReader(res1.GetResponseStream()).ReadToEnd();
+                                string resValue = new StreamReader(res2.GetResponseStream()).ReadToEnd();
                                 // Mono holds a connection until its reply is closed, and the reload below would wait for a third.
                                 res1.Close();
                                 Console.WriteLine("[Response] " + URL_schedule + " : " + resValue);

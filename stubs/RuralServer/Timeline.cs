@@ -90,8 +90,9 @@ namespace RuralServer
             return Success();
         }
 
-        /// <summary>Changes the given fields of the entry at Index; entries of equal Order keep
-        /// their present sequence. Answers the current timeline.</summary>
+        /// <summary>Changes the given fields of the entry at Index; given an Order, the entry goes
+        /// ahead of those with the same Order, as a new one does at /upload/. Answers the current
+        /// timeline.</summary>
         [Route("/timeline/Edit")]
         private object TimelineEdit(Call call)
         {
@@ -99,7 +100,11 @@ namespace RuralServer
             if (entry == null)
                 return Fail("없는 타임라인입니다.");
             if (call.Text("Order") != null)
+            {
                 entry.Order = int.Parse(call.Text("Order"));
+                Timelines.Remove(entry);
+                Timelines.Insert(0, entry);
+            }
             entry.Message = call.Text("Message") ?? entry.Message;
             entry.Message2 = call.Text("Message2") ?? entry.Message2;
             Renumber();

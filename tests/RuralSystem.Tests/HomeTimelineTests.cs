@@ -126,6 +126,15 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void DownOnAMiddleRowSwapsItWithTheNextOneOnly()
+        {
+            TimelineEditorForm form = Editor(1);
+            Click(form, "Upload_Button_Down_Click");
+            Assert.Equal(new[] { "1가", "2다", "3나" }, Messages());
+            Assert.Equal("나", Grid(form).CurrentRow.Cells["Message"].Value);
+        }
+
+        [Fact]
         public void TheSecondUpMovesTheSameEntryAgain()
         {
             TimelineEditorForm form = Editor(2);
@@ -209,6 +218,29 @@ namespace RuralSystem.Tests
 
             Assert.Equal(new[] { "컨텐츠 등록.: 이미 등록된 컨텐츠 이름입니다." }, Register("단풍", file));
             Assert.Single(standIn.Server.Uploads);
+        }
+
+        [Fact]
+        public void PickingAFileWithAnUpperCaseExtensionTakesIt()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, file = Path.Combine(folder, "가을길.PNG");
+            File.WriteAllBytes(file, new byte[] { 0 });
+            RegistTimeline form = new RegistTimeline();
+            form.Show();
+            ((TextBox)Get(form, "TextBox_Name")).Text = "단풍";
+            bool picked = false;
+            Dialogs.Closing(() => Click(form, "Button_Find_Click"), dialog =>
+            {
+                if (!picked)
+                {
+                    picked = true;
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }
+                return true;
+            });
+            Directory.Delete(folder, true);
+            Assert.Equal(file, Get(form, "file"));
         }
 
         [Fact]
