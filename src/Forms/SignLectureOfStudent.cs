@@ -53,6 +53,7 @@ namespace RuralSystem.Forms
         {
             AddPopup_Lecture_Of_Student addPopup = new AddPopup_Lecture_Of_Student(student.Code, controller, dictionary);
             addPopup.ShowDialog();
+            addPopup.Dispose();
         }
 
         private void Button_Remove_Lecture_Click(object sender, EventArgs e)

@@ -266,7 +266,7 @@ namespace RuralSystem.Forms
             if (DataGridView_Attendance.Columns["CLASS_CODE"] != null)
             {
                 DataGridView_Attendance.Columns["CLASS_CODE"].HeaderCell.Value = "강의실";
-                DataGridView_Attendance.Columns["TIME"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                DataGridView_Attendance.Columns["CLASS_CODE"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
                 for (int i = 0; i < DataGridView_Attendance.RowCount; i++)
                 {
