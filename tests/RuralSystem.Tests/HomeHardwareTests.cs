@@ -238,6 +238,27 @@ namespace RuralSystem.Tests
         }
 
         [Fact]
+        public void EditPopupRefusesAnEmptyIPPartAndTakesHexInTheMacAfterTheIPWasChosenTwice()
+        {
+            Hardware device = new Hardware { Name = "PC-1", IP = "10.0.0.10", Mac = "AA:BB:CC:DD:EE:01", State = "꺼짐" };
+            EditPopup popup = new EditPopup(new List<Hardware> { device }, d => { }, typeof(Hardware), null);
+            popup.Show();
+            DataGridView grid = Find<DataGridView>(popup, "Target_DataGridView");
+            grid.CurrentCell = grid[1, 0];
+            Find<TextBox>(popup, "IP_TextBox_A4").Text = "";
+            Assert.Equal(new[] { "내용이 비었습니다.: 빈 글자는 넣을 수 없습니다." }, Dialogs.Closing(() => Find<Button>(popup, "Edit_Button_Apply").PerformClick()));
+            Assert.Equal("10.0.0.10", device.IP);
+
+            grid.CurrentCell = grid[0, 0];
+            grid.CurrentCell = grid[1, 0];
+            grid.CurrentCell = grid[2, 0];
+            KeyPressEventArgs key = new KeyPressEventArgs('F');
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<TextBox>(popup, "IP_TextBox_A1"), new object[] { key });
+            Assert.False(key.Handled);
+            popup.Close();
+        }
+
+        [Fact]
         public void RemoveButtonRemovesTheSelectedDeviceThroughRemovePopup()
         {
             HardwareForm form = Open(0);
@@ -263,6 +284,17 @@ namespace RuralSystem.Tests
             Assert.Equal(new[] { "전원 옵션: PC-2을 종료 하시겠습니까?" }, shown);
             Assert.Equal("off", devices["PC-2"].State);
             Assert.Equal(new[] { "꺼짐", "꺼짐" }, Column(form, "State"));
+            form.Close();
+        }
+
+        [Fact]
+        public void PowerButtonWithNoRowSelectedAsksForADevice()
+        {
+            HardwareForm form = Open(1);
+            Find<RadioButton>(form, "HW_Radio_PowerOff").Checked = true;
+            Grid(form).ClearSelection();
+            Assert.Equal(new[] { "데이터 오류: 전원을 제어할 기기를 선택해 주세요." }, Dialogs.Closing(() => Click(form, "HW_Button_AccountPowerState_Click"), Yes));
+            Assert.Equal("on", devices["PC-2"].State);
             form.Close();
         }
 
@@ -343,6 +375,29 @@ namespace RuralSystem.Tests
                 Assert.Equal("", saved.Tue);
                 Assert.Equal(4, setups);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void SchedulerWithAnUnreadableFileStillTakesADayAndReportsASaveThatFails()
+        {
+            using (WorkDirectory work = new WorkDirectory())
+            {
+                string file = Path.Combine(Directory.CreateDirectory(work.Data).FullName, "schedule.json");
+                File.WriteAllText(file, "not json");
+                DeviceScheduler scheduler = new DeviceScheduler(() => setups++);
+                scheduler.Show();
+                DataGridView grid = Find<DataGridView>(scheduler, "HW_DataGridView_Edit");
+                grid.CurrentCell = grid[1, 0];
+                Assert.Equal("월요일", Find<TextBox>(scheduler, "HW_Textbox_SelectedDay").Text);
+                Find<ComboBox>(scheduler, "HW_Combobox_End_Hour").SelectedIndex = 18;
+                Click(scheduler, "HW_Button_Apply_Click");
+                Assert.Equal("0:00 ~ 18:00", Newtonsoft.Json.JsonConvert.DeserializeObject<HWScheduleDate>(File.ReadAllText(file)).Mon);
+
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                Assert.Equal(new[] { "데이터 오류: 스케줄을 저장하지 못했습니다." }, Dialogs.Closing(() => Click(scheduler, "HW_Button_Apply_Click")));
+                scheduler.Close();
             }
         }
     }
