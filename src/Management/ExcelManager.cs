@@ -96,14 +96,8 @@ namespace RuralSystem.Management
             catch
             {
                 Console.WriteLine(" --catch()");
-                if (xlWorkBook != null)
-                {
-                    xlWorkBook.Close(false, missing, missing);
-                }
-                if (xlApp != null)
-                {
-                    xlApp.Quit();
-                }
+                xlWorkBook?.Close(false, missing, missing);
+                xlApp?.Quit();
 
                 ReleaseExcelObject(xlWorkSheet);
                 ReleaseExcelObject(xlWorkBook);
@@ -141,10 +135,7 @@ namespace RuralSystem.Management
             }
             finally
             {
-                if (xlWorkBook != null)
-                {
-                    xlWorkBook.Close(true, Type.Missing, Type.Missing);
-                }
+                xlWorkBook?.Close(true, Type.Missing, Type.Missing);
                 xlApp.Quit();
 
                 ReleaseExcelObject(xlWorkSheet);
@@ -403,10 +394,7 @@ namespace RuralSystem.Management
                 }
                 finally
                 {
-                    if (xlWorkBook != null)
-                    {
-                        xlWorkBook.Close(true, Type.Missing, Type.Missing);
-                    }
+                    xlWorkBook?.Close(true, Type.Missing, Type.Missing);
                     xlApp.Quit();
 
                     ReleaseExcelObject(xlWorkSheet);
@@ -467,10 +455,7 @@ namespace RuralSystem.Management
             }
             finally
             {
-                if (xlWorkBook != null)
-                {
-                    xlWorkBook.Close(true, Type.Missing, Type.Missing);
-                }
+                xlWorkBook?.Close(true, Type.Missing, Type.Missing);
                 xlApp.Quit();
 
                 ReleaseExcelObject(xlWorkSheet);
