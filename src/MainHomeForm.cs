@@ -99,17 +99,17 @@ namespace RuralSystem
 
                     for (int i = 0; i < Statistics_1_DataGridView_Food.RowCount; i++)
                     {
-                        string data2 = Convert.ToString(Statistics_1_DataGridView_Food["Type", i].Value);
+                        string type = Convert.ToString(Statistics_1_DataGridView_Food["Type", i].Value);
                         // Only the two staff department names are shown as they are; every other
                         // value is shown as "교육생".
-                        if (data2.Equals("인재개발원"))
-                            data2 = "인재개발원";
-                        else if (data2.Equals("연구원"))
-                            data2 = "연구원";
+                        if (type.Equals("인재개발원"))
+                            type = "인재개발원";
+                        else if (type.Equals("연구원"))
+                            type = "연구원";
                         else
-                            data2 = "교육생";
+                            type = "교육생";
 
-                        Statistics_1_DataGridView_Food["Type", i].Value = data2;
+                        Statistics_1_DataGridView_Food["Type", i].Value = type;
                     }
                 }
             }
@@ -803,13 +803,13 @@ namespace RuralSystem
                 json = sr2.ReadToEnd();
                 System.Console.WriteLine(json);
             }
-            var label = JSONUtil.ParseJSONToObject<HWScheduleDate>(json);
+            var schedule = JSONUtil.ParseJSONToObject<HWScheduleDate>(json);
             HWDate data = null;
             try
             {
                 // If the schedule cannot be converted, a fresh HWDate is used and the day checks
                 // below run on its defaults.
-                data = label.GetParse();
+                data = schedule.GetParse();
             }
             catch
             {
@@ -915,12 +915,12 @@ namespace RuralSystem
                 json = sr2.ReadToEnd();
                 System.Console.WriteLine(json);
             }
-            var label = JSONUtil.ParseJSONToObject<HWScheduleDate>(json);
+            var schedule = JSONUtil.ParseJSONToObject<HWScheduleDate>(json);
             HWDate data = null;
 
             try
             {
-                data = label.GetParse();
+                data = schedule.GetParse();
             }
             catch
             {
@@ -1352,14 +1352,14 @@ namespace RuralSystem
             try
             {
                 // 그리드의 셀의 index 행 행과 식별자 찾기 이벤트
-                var idx = Students_DataGridView_Students.CurrentCell;
+                var cell = Students_DataGridView_Students.CurrentCell;
                 // Mono raises SelectionChanged while the grid is rebound, with no current cell;
                 // UpdateView calls this again once the new rows are bound.
-                if (idx == null) return;
+                if (cell == null) return;
                 // Uses the current cell's row, which follows the full-row selection set in the
                 // staff view update.
-                int i = idx.RowIndex;
-                int j = idx.ColumnIndex;
+                int i = cell.RowIndex;
+                int j = cell.ColumnIndex;
 
                 string[] strData = null;
                 var row = Students_DataGridView_Students.Rows[i];

@@ -33,8 +33,8 @@ namespace RuralSystem
             switch (type)
             {
                 case HomeController.Type.Hardware:
-                    List<Hardware> data1 = list as List<Hardware>;
-                    if (data1 == null || data1.Count <= 0)
+                    List<Hardware> hardwareList = list as List<Hardware>;
+                    if (hardwareList == null || hardwareList.Count <= 0)
                     {
                         // DataSource is cleared before rebinding so the grid regenerates its
                         // columns from the new item type. Without that, placeholder columns and
@@ -46,7 +46,7 @@ namespace RuralSystem
                     }
                     else
                     {
-                        Label_Device_Count.Text = "등록 된 기기 수 : " + data1.Count + "개";
+                        Label_Device_Count.Text = "등록 된 기기 수 : " + hardwareList.Count + "개";
                         Home_DataGridView_Hardware.DataSource = null;
                         Home_DataGridView_Hardware.DataSource = list;
                         Home_DataGridView_Hardware.ForeColor = Color.Black;
@@ -113,7 +113,7 @@ namespace RuralSystem
                     Console.WriteLine(" >> update hardware end");
                     break;
                 case HomeController.Type.TimeToday:
-                    List<TimeSchedule> data2 = list as List<TimeSchedule>;
+                    List<TimeSchedule> timeScheduleList = list as List<TimeSchedule>;
                     string todayStr = "";
                     // The weekday name comes from this switch rather than from culture formatting,
                     // so the label reads the same under any UI culture.
@@ -147,7 +147,7 @@ namespace RuralSystem
 
                     // Both a null list and an empty list, including a list of some other type,
                     // fall back to the placeholder row.
-                    if (data2 == null || data2.Count <= 0)
+                    if (timeScheduleList == null || timeScheduleList.Count <= 0)
                     {
                         Home_DataGridView_Schedule.DataSource = null;
                         Home_DataGridView_Schedule.DataSource = dummyList;
@@ -156,7 +156,7 @@ namespace RuralSystem
                     else
                     {
                         Home_DataGridView_Schedule.DataSource = null;
-                        Home_DataGridView_Schedule.DataSource = data2;
+                        Home_DataGridView_Schedule.DataSource = timeScheduleList;
                         Home_DataGridView_Schedule.ForeColor = Color.Black;
                         Home_DataGridView_Schedule.MultiSelect = false;
                         Home_DataGridView_Schedule.ReadOnly = true;

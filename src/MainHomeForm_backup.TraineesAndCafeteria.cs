@@ -104,7 +104,7 @@ namespace RuralSystem
                             }
                         }
                         // object로 리턴
-                        var newData = new TimeSchedule();
+                        var tData = new TimeSchedule();
 
                         // If the grid has fewer cells than fields, the array index throws and this
                         // empty catch swallows it. The fields after that point keep their
@@ -114,18 +114,18 @@ namespace RuralSystem
                             // Fields are read in grid column order: LectureCode, Day, StartTime,
                             // EndTime, ClassCode. Reordering the grid columns shifts every value
                             // into the wrong field.
-                            newData.LectureCode = nowSelectArray[nowIndext++];
-                            newData.Day = nowSelectArray[nowIndext++];
-                            newData.StartTime = nowSelectArray[nowIndext++];
-                            newData.EndTime = nowSelectArray[nowIndext++];
-                            newData.ClassCode = nowSelectArray[nowIndext];
+                            tData.LectureCode = nowSelectArray[nowIndext++];
+                            tData.Day = nowSelectArray[nowIndext++];
+                            tData.StartTime = nowSelectArray[nowIndext++];
+                            tData.EndTime = nowSelectArray[nowIndext++];
+                            tData.ClassCode = nowSelectArray[nowIndext];
                         }
                         catch
                         {
 
                         }
 
-                        popup = new EditPopup(new List<TimeSchedule>() { newData },
+                        popup = new EditPopup(new List<TimeSchedule>() { tData },
                                 (data) => this.traineesController.Edit(data, TraineesController.Type.TimeTable), typeof(TimeSchedule), null);
                         break;
 
@@ -146,17 +146,17 @@ namespace RuralSystem
                                 nowSelectArray[i] = "";
                             }
                         }
-                        var newData2 = new ResLecture();
+                        var lData = new ResLecture();
 
                         try
                         {
                             // Column order assumed here: LectureCode, Subject, ProfessorCode,
                             // StartDate, EndDate.
-                            newData2.LectureCode = nowSelectArray[nowIndext++];
-                            newData2.Subject = nowSelectArray[nowIndext++];
-                            newData2.ProfessorCode = nowSelectArray[nowIndext++];
-                            newData2.StartDate = nowSelectArray[nowIndext++];
-                            newData2.EndDate = nowSelectArray[nowIndext];
+                            lData.LectureCode = nowSelectArray[nowIndext++];
+                            lData.Subject = nowSelectArray[nowIndext++];
+                            lData.ProfessorCode = nowSelectArray[nowIndext++];
+                            lData.StartDate = nowSelectArray[nowIndext++];
+                            lData.EndDate = nowSelectArray[nowIndext];
                         }
                         catch
                         {
@@ -165,10 +165,10 @@ namespace RuralSystem
 
                         // Cuts the dates back to yyyy-MM-dd, dropping any time part the grid's
                         // text carried.
-                        newData2.StartDate = Convert.ToDateTime(newData2.StartDate).ToString("yyyy-MM-dd");
-                        newData2.EndDate = Convert.ToDateTime(newData2.EndDate).ToString("yyyy-MM-dd");
+                        lData.StartDate = Convert.ToDateTime(lData.StartDate).ToString("yyyy-MM-dd");
+                        lData.EndDate = Convert.ToDateTime(lData.EndDate).ToString("yyyy-MM-dd");
 
-                        popup = new EditPopup(new List<ResLecture>() { newData2 },
+                        popup = new EditPopup(new List<ResLecture>() { lData },
                                 (data) => this.traineesController.Edit(data, TraineesController.Type.Lecture), typeof(ResLecture), traineesController.ProfessorDic);
                         break;
 
@@ -189,14 +189,14 @@ namespace RuralSystem
                                 nowSelectArray[i] = "";
                             }
                         }
-                        var newData3 = new ResProfessor();
+                        var pData = new ResProfessor();
 
                         try
                         {
                             // Column order assumed here: ProfessorCode, Name, Phone.
-                            newData3.ProfessorCode = nowSelectArray[nowIndext++];
-                            newData3.Name = nowSelectArray[nowIndext++];
-                            newData3.Phone = nowSelectArray[nowIndext];
+                            pData.ProfessorCode = nowSelectArray[nowIndext++];
+                            pData.Name = nowSelectArray[nowIndext++];
+                            pData.Phone = nowSelectArray[nowIndext];
                         }
                         catch
                         {
@@ -204,7 +204,7 @@ namespace RuralSystem
                         }
 
 
-                        popup = new EditPopup(new List<ResProfessor>() { newData3 },
+                        popup = new EditPopup(new List<ResProfessor>() { pData },
                                 (data) => this.traineesController.Edit(data, TraineesController.Type.Professor), typeof(ResProfessor), null);
                         break;
                 }
