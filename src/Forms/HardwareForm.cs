@@ -463,9 +463,9 @@ namespace RuralSystem.Forms
             {
                 for (int i = 0; i < HWList.Count; i++)
                 {
-                    string msg2 = JSONUtil.ParseKeyValueToJSON("Name", HWList[i].Name);
-                    Console.WriteLine("[Request] " + URL + " : " + msg2); // 리퀘스트 로깅
-                    new Request(URL, Request.Type.POST, msg2, (HttpWebResponse res) =>
+                    string msg = JSONUtil.ParseKeyValueToJSON("Name", HWList[i].Name);
+                    Console.WriteLine("[Request] " + URL + " : " + msg); // 리퀘스트 로깅
+                    new Request(URL, Request.Type.POST, msg, (HttpWebResponse res) =>
                     {
                         HttpStatusCode httpStatusCode = res.StatusCode;
                         if (httpStatusCode == HttpStatusCode.OK)
@@ -483,9 +483,9 @@ namespace RuralSystem.Forms
             }
             else
             {
-                string msg2 = JSONUtil.ParseKeyValueToJSON("Name", name);
-                Console.WriteLine("[Request] " + URL + ": " + msg2); // 리퀘스트 로깅
-                new Request(URL, Request.Type.POST, msg2, (HttpWebResponse res) =>
+                string msg = JSONUtil.ParseKeyValueToJSON("Name", name);
+                Console.WriteLine("[Request] " + URL + ": " + msg); // 리퀘스트 로깅
+                new Request(URL, Request.Type.POST, msg, (HttpWebResponse res) =>
                 {
                     HttpStatusCode httpStatusCode = res.StatusCode;
                     if (httpStatusCode == HttpStatusCode.OK)
