@@ -166,21 +166,21 @@ namespace RuralSystem.Forms
             }
 
             int num = 0;
-            MediaWall removeRoadAddressData = new MediaWall();
+            MediaWall removeMediaWall = new MediaWall();
             try
             {
                 // Assumes the first column is url and the second is Template. With fewer columns,
                 // the catch leaves the rest unset.
-                removeRoadAddressData.url = str[num++];
-                removeRoadAddressData.Template = str[num];
+                removeMediaWall.url = str[num++];
+                removeMediaWall.Template = str[num];
             }
             catch { }
 
-            RemovePopup removePopup = new RemovePopup(new List<MediaWall>() { removeRoadAddressData }, delegate (object data)
+            RemovePopup removePopup = new RemovePopup(new List<MediaWall>() { removeMediaWall }, delegate (object data)
             {
                 // Runs only when the popup invokes its callback. The delete is keyed on the
                 // template alone.
-                Remove(removeRoadAddressData.Template);
+                Remove(removeMediaWall.Template);
             }, typeof(MediaWall));
 
             removePopup.ShowDialog();
