@@ -26,7 +26,7 @@ namespace RuralSystem.Forms
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView DataGridView_Contents;
-        private System.Windows.Forms.Button Button_Regist;
+        private System.Windows.Forms.Button Button_Remove;
 
         public delegate void Exit_Handler();
         
@@ -137,7 +137,7 @@ namespace RuralSystem.Forms
             }
         }
 
-        private void Button_Regist_Click(object sender, EventArgs e)
+        private void Button_Remove_Click(object sender, EventArgs e)
         {
             if (mediaWallList == null || mediaWallList.Count <= 0)
             {
@@ -233,7 +233,7 @@ namespace RuralSystem.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RemoveTimeline));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.DataGridView_Contents = new System.Windows.Forms.DataGridView();
-            this.Button_Regist = new System.Windows.Forms.Button();
+            this.Button_Remove = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DataGridView_Contents)).BeginInit();
             this.SuspendLayout();
@@ -260,15 +260,15 @@ namespace RuralSystem.Forms
             this.DataGridView_Contents.Size = new System.Drawing.Size(430, 203);
             this.DataGridView_Contents.TabIndex = 0;
             // 
-            // Button_Regist
+            // Button_Remove
             // 
-            this.Button_Regist.Location = new System.Drawing.Point(23, 299);
-            this.Button_Regist.Name = "Button_Regist";
-            this.Button_Regist.Size = new System.Drawing.Size(471, 49);
-            this.Button_Regist.TabIndex = 3;
-            this.Button_Regist.Text = "선택한 항목 삭제";
-            this.Button_Regist.UseVisualStyleBackColor = true;
-            this.Button_Regist.Click += new System.EventHandler(this.Button_Regist_Click);
+            this.Button_Remove.Location = new System.Drawing.Point(23, 299);
+            this.Button_Remove.Name = "Button_Remove";
+            this.Button_Remove.Size = new System.Drawing.Size(471, 49);
+            this.Button_Remove.TabIndex = 3;
+            this.Button_Remove.Text = "선택한 항목 삭제";
+            this.Button_Remove.UseVisualStyleBackColor = true;
+            this.Button_Remove.Click += new System.EventHandler(this.Button_Remove_Click);
             // 
             // RemoveTimeline
             // 
@@ -276,7 +276,7 @@ namespace RuralSystem.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ControlDark;
             this.ClientSize = new System.Drawing.Size(524, 370);
-            this.Controls.Add(this.Button_Regist);
+            this.Controls.Add(this.Button_Remove);
             this.Controls.Add(this.groupBox1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -251,7 +251,7 @@ namespace RuralSystem.Tests
             RemoveTimeline form = new RemoveTimeline(() => { });
             form.Show();
             Grid(form).CurrentCell = Grid(form)[0, 1];
-            Dialogs.Closing(() => Click(form, "Button_Regist_Click"), popup =>
+            Dialogs.Closing(() => Click(form, "Button_Remove_Click"), popup =>
             {
                 Click(popup, "Button_OK_Click");
                 return true;
