@@ -70,8 +70,8 @@ namespace RuralSystem.Forms {
         }
 
         private void Upload_Button_Theme_Remove_Click(object sender, EventArgs e) {
-            RemoveTimeline regist = new RemoveTimeline(delegate { UpdateView(); });
-            regist.ShowDialog();
+            RemoveTimeline remove = new RemoveTimeline(delegate { UpdateView(); });
+            remove.ShowDialog();
         }
 
         private void Upload_Button_Add_Click(object sender, EventArgs e) {
