@@ -168,7 +168,7 @@ namespace RuralSystem.Forms {
             this.Upload_Button_Update.TabIndex = 3;
             this.Upload_Button_Update.Text = "메세지 수정";
             this.Upload_Button_Update.UseVisualStyleBackColor = true;
-            this.Upload_Button_Update.Click += new System.EventHandler(this.Upload_Button_Reset_Click);
+            this.Upload_Button_Update.Click += new System.EventHandler(this.Upload_Button_Update_Click);
             // 
             // TimelineEditorForm
             // 

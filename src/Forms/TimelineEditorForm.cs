@@ -201,7 +201,7 @@ namespace RuralSystem.Forms {
             removeData.ShowDialog();
         }
 
-        private void Upload_Button_Reset_Click(object sender, EventArgs e) {
+        private void Upload_Button_Update_Click(object sender, EventArgs e) {
             if (timelineList == null || timelineList.Count <= 0) {
                 MessageBox.Show("수정할 수 있는 데이터가 표에 없습니다.", "데이터 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

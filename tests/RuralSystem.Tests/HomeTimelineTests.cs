@@ -147,7 +147,7 @@ namespace RuralSystem.Tests
         public void ModifyingSavesBothMessagesOfTheSelectedEntry()
         {
             TimelineEditorForm form = Editor(1);
-            Click(form, "Upload_Button_Reset_Click");
+            Click(form, "Upload_Button_Update_Click");
             TimelineModify modify = Application.OpenForms.OfType<TimelineModify>().Single();
             Assert.Equal("나2", ((TextBox)Get(modify, "TextBox_Message2")).Text);
             ((TextBox)Get(modify, "TextBox_Message")).Text = "위 \"인용\"";
