@@ -185,7 +185,7 @@ namespace RuralSystem.Forms {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "타임 라인";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EXIT_FORM);
-            this.Load += new System.EventHandler(this.UploadMainForm_Load);
+            this.Load += new System.EventHandler(this.TimelineEditorForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Upload_DataGridView)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

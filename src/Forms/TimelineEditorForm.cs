@@ -50,7 +50,7 @@ namespace RuralSystem.Forms {
             }
         }
 
-        private void UploadMainForm_Load(object sender, EventArgs e) {
+        private void TimelineEditorForm_Load(object sender, EventArgs e) {
             nowSelectGridIndex = 0;
 
             this.Upload_DataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
