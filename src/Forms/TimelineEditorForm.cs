@@ -387,9 +387,9 @@ namespace RuralSystem.Forms {
                 // Codes 0 to 7 map to fixed theme names. Any other code, or a null, is shown as it
                 // stands in the theme column.
                 for (int i = 0; i < Upload_DataGridView.Rows.Count; i++) {
-                    var obj = this.Upload_DataGridView["Template", i].Value;
-                    if (obj != null) {
-                        switch (obj as String) {
+                    var template = this.Upload_DataGridView["Template", i].Value;
+                    if (template != null) {
+                        switch (template as String) {
                             case "0":
                                 this.Upload_DataGridView["PrivateTemplate", i].Value = "- 테마 미지정 -";
                                 break;
