@@ -32,11 +32,11 @@ namespace RuralSystem.Forms
         
         List<ResAttendance> attdList;
 
-        public StudentAllAttendance(Dictionary<string, string> dictionary, Dictionary<string, string> dictionary2)
+        public StudentAllAttendance(Dictionary<string, string> studentDictionary, Dictionary<string, string> lectureDictionary)
         {
             InitializeComponent();
-            StudentDic = dictionary;
-            LectureDic = dictionary2;
+            StudentDic = studentDictionary;
+            LectureDic = lectureDictionary;
             // Index 0 must stay this "all lectures" entry. SearchAttendance sends an empty lecCd
             // for index 0 and looks up the name for any other index.
             ComboBox_Lecture.Items.Add("-- 모든 강의의 데이터 검색 --");
