@@ -40,17 +40,17 @@ namespace RuralSystem.Forms
             // Index 0 must stay this "all lectures" entry. SearchAttendance sends an empty lecCd
             // for index 0 and looks up the name for any other index.
             ComboBox_Lecture.Items.Add("-- 모든 강의의 데이터 검색 --");
-            foreach (String studentName in LectureDic.Keys)
+            foreach (String lectureName in LectureDic.Keys)
             {
-                ComboBox_Lecture.Items.Add(studentName);
+                ComboBox_Lecture.Items.Add(lectureName);
             }
             ComboBox_Lecture.SelectedIndex = 0;
 
             LectureDicRes = new Dictionary<string, string>();
-            foreach (String studentCode in LectureDic.Keys)
+            foreach (String lectureName in LectureDic.Keys)
             {
                 // Add throws ArgumentException if two lecture names map to the same code.
-                LectureDicRes.Add(LectureDic[studentCode], studentCode);
+                LectureDicRes.Add(LectureDic[lectureName], lectureName);
             }
         }
 
