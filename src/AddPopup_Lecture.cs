@@ -63,7 +63,7 @@ namespace RuralSystem
         /// Focus in the constructor has no effect before the form is shown, so activation and focus
         /// are repeated here.
         /// </summary>
-        private void AddPopup_Student_Load(object sender, EventArgs e)
+        private void AddPopup_Lecture_Load(object sender, EventArgs e)
         {
             base.Activate();
             this.TextBox_Code.Focus();
@@ -785,7 +785,7 @@ namespace RuralSystem
             base.Name = "AddPopup_Lecture";
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "추가 마법사";
-            base.Load += new EventHandler(this.AddPopup_Student_Load);
+            base.Load += new EventHandler(this.AddPopup_Lecture_Load);
             ((ISupportInitialize)this.Preview_DataGridView).EndInit();
             this.GroupBox.ResumeLayout(false);
             this.GroupBox.PerformLayout();
