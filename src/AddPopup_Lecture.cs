@@ -425,10 +425,9 @@ namespace RuralSystem
             {
                 switch (type)
                 {
-                    // The literal 0 matches whichever Type member has the value zero. This branch
-                    // reads selectedTimeSchedule, which only the TimeTable path of
+                    // This branch reads selectedTimeSchedule, which only the TimeTable path of
                     // Button_Add_Click assigns.
-                    case 0:
+                    case TraineesController.Type.TimeTable:
                         ReqTimeSchedule reqTimeSchedule = new ReqTimeSchedule();
                         // The combo showed dictionary keys, so the stored text is a key and the
                         // caller receives the mapped value. The combo items come from the same
