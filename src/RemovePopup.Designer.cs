@@ -106,7 +106,7 @@ namespace RuralSystem
             this.Name = "RemovePopup";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "삭제 마법사";
-            this.Load += new System.EventHandler(this.EditPopup_Load);
+            this.Load += new System.EventHandler(this.RemovePopup_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Preview_DataGridView)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

@@ -166,7 +166,7 @@ namespace RuralSystem
 
         }
 
-        private void EditPopup_Load(object sender, EventArgs e)
+        private void RemovePopup_Load(object sender, EventArgs e)
         {
            
         }
