@@ -293,15 +293,15 @@ namespace RuralSystem
         /// </summary>
         private void Edit_Button_Apply_Click(object sender, EventArgs e)
         {
-            int selectedColumnCount = Target_DataGridView.CurrentCell.ColumnIndex;
-            Console.WriteLine("selectedColumnCount : " + selectedColumnCount);
+            int selectedColumn = Target_DataGridView.CurrentCell.ColumnIndex;
+            Console.WriteLine("selectedColumnCount : " + selectedColumn);
 
             if(type == typeof(Hardware))
             {
                 string newValue = "";
                 // Column positions follow the bound property order of Hardware: 1 is IP, 2 is MAC.
                 // ColumnIndex counts hidden columns too.
-                if(selectedColumnCount == 1)
+                if(selectedColumn == 1)
                 {
                     // Key presses admit only digits and each box holds up to three characters, so
                     // a part typed from the keyboard ranges 0 to 999 and, once no box is empty, only
@@ -322,7 +322,7 @@ namespace RuralSystem
                     newValue = int.Parse(IP_TextBox_A1.Text) + "." + int.Parse(IP_TextBox_A2.Text) + "." +
                         int.Parse(IP_TextBox_A3.Text) + "." + int.Parse(IP_TextBox_A4.Text);
                 }
-                else if(selectedColumnCount == 2)
+                else if(selectedColumn == 2)
                 {
                     // MAC parts are joined exactly as typed, with a colon between each.
                     newValue = this.IP_TextBox_A1.Text + ":" + this.IP_TextBox_A2.Text + ":" +
@@ -338,7 +338,7 @@ namespace RuralSystem
             else if(type == typeof(ResLecture))
             {
                 // Index 0 of the combo box is the placeholder entry, so it counts as no choice.
-                if (selectedColumnCount == 2)
+                if (selectedColumn == 2)
                 {
                     if(this.Edit_ComboBox.SelectedIndex == 0)
                     {
@@ -346,7 +346,7 @@ namespace RuralSystem
                         return;
                     }
                 }
-                else if(selectedColumnCount == 5)
+                else if(selectedColumn == 5)
                 {
                     if (this.Edit_ComboBox.SelectedIndex == 0)
                     {
