@@ -432,9 +432,9 @@ namespace RuralSystem
                         // The combo showed dictionary keys, so the stored text is a key and the
                         // caller receives the mapped value. The combo items come from the same
                         // keys, so the lookup finds them.
-                        reqTimeSchedule.LectureCd = lectureDic[selectedTimeSchedule.LectureCd.ToString()];
+                        reqTimeSchedule.LectureCd = lectureDic[selectedTimeSchedule.LectureCd];
 
-                        string classRoomData = selectedTimeSchedule.ClassCd.ToString();
+                        string classRoomData = selectedTimeSchedule.ClassCd;
                         Console.WriteLine("class room data :" + classRoomData);
                         // Named rooms pass through unchanged; numbered rooms lose the "호" suffix,
                         // so "101호" becomes "101".
@@ -498,7 +498,7 @@ namespace RuralSystem
                         reqLecture.EndDay = selectedLecture.EndDay;
 
 
-                        string classRoomData_ = selectedLecture.ClassCode.ToString();
+                        string classRoomData_ = selectedLecture.ClassCode;
 
                         if (classRoomData_.Equals("전산교육실"))
                         {

@@ -66,7 +66,7 @@ namespace RuralSystem.Forms
         public DeviceScheduler(HardwareControlSetup hardwareControlSetup)
         {
             InitializeComponent();
-            this.hardwareControlSetup = (Delegate)hardwareControlSetup;
+            this.hardwareControlSetup = hardwareControlSetup;
             _HWDate = new HWDate();
             HWScheduleList = new List<HWScheduleDate>();
             HW_DataGridView_Edit.ForeColor = Color.Black;

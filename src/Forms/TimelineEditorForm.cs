@@ -450,7 +450,7 @@ namespace RuralSystem.Forms {
             this.lunch = Checkbox_Lunch.Checked == true ? "1" : "0";
 
             string URL_post = "/timeline/lunch";
-            string json = JSONUtil.ParseKeyValueToJSON("isLunch", lunch.ToString(), false);
+            string json = JSONUtil.ParseKeyValueToJSON("isLunch", lunch, false);
             Console.WriteLine("[Request] " + URL_post + " : NO DATA");
             new Request(URL_post, Request.Type.POST, json, delegate (HttpWebResponse res) {
 
