@@ -41,12 +41,11 @@ namespace RuralSystem.Forms
         {
             controller.Update();
 
-            string Label_Information_Text
+            this.Label_Information.Text
                 = "학번 : " + student.Code + "\n\n"
                 + "이름 : " + student.Name + "\n\n"
                 + "소속 : " + student.Department + "\n\n"
                 + "RFID : " + student.RFID;
-            this.Label_Information.Text = Label_Information_Text;
         }
 
         private void Button_Add_Lecture_Click(object sender, EventArgs e)

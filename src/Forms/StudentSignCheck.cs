@@ -65,8 +65,7 @@ namespace RuralSystem.Forms
 
         private void StudentSignCheck_Load(object sender, EventArgs e)
         {
-            string info = string.Format("학번 : {0}\n\n이름 : {1}\n\n소속 : {2}\n\nRFID : {3}", student.Code, student.Name, student.Department, student.RFID);
-            Label_Information.Text = info;
+            Label_Information.Text = string.Format("학번 : {0}\n\n이름 : {1}\n\n소속 : {2}\n\nRFID : {3}", student.Code, student.Name, student.Department, student.RFID);
             DataGridView_Attendance.ForeColor = Color.Black;
 
             DataGridView_Attendance.ReadOnly = true;
