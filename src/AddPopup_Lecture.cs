@@ -63,7 +63,7 @@ namespace RuralSystem
         /// Focus in the constructor has no effect before the form is shown, so activation and focus
         /// are repeated here.
         /// </summary>
-        private void AddPopup_Student_Load(object sender, EventArgs e)
+        private void AddPopup_Lecture_Load(object sender, EventArgs e)
         {
             base.Activate();
             this.TextBox_Code.Focus();
@@ -425,17 +425,16 @@ namespace RuralSystem
             {
                 switch (type)
                 {
-                    // The literal 0 matches whichever Type member has the value zero. This branch
-                    // reads selectedTimeSchedule, which only the TimeTable path of
+                    // This branch reads selectedTimeSchedule, which only the TimeTable path of
                     // Button_Add_Click assigns.
-                    case 0:
+                    case TraineesController.Type.TimeTable:
                         ReqTimeSchedule reqTimeSchedule = new ReqTimeSchedule();
                         // The combo showed dictionary keys, so the stored text is a key and the
                         // caller receives the mapped value. The combo items come from the same
                         // keys, so the lookup finds them.
-                        reqTimeSchedule.LectureCd = lectureDic[selectedTimeSchedule.LectureCd.ToString()];
+                        reqTimeSchedule.LectureCd = lectureDic[selectedTimeSchedule.LectureCd];
 
-                        string classRoomData = selectedTimeSchedule.ClassCd.ToString();
+                        string classRoomData = selectedTimeSchedule.ClassCd;
                         Console.WriteLine("class room data :" + classRoomData);
                         // Named rooms pass through unchanged; numbered rooms lose the "호" suffix,
                         // so "101호" becomes "101".
@@ -499,7 +498,7 @@ namespace RuralSystem
                         reqLecture.EndDay = selectedLecture.EndDay;
 
 
-                        string classRoomData_ = selectedLecture.ClassCode.ToString();
+                        string classRoomData_ = selectedLecture.ClassCode;
 
                         if (classRoomData_.Equals("전산교육실"))
                         {
@@ -785,7 +784,7 @@ namespace RuralSystem
             base.Name = "AddPopup_Lecture";
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "추가 마법사";
-            base.Load += new EventHandler(this.AddPopup_Student_Load);
+            base.Load += new EventHandler(this.AddPopup_Lecture_Load);
             ((ISupportInitialize)this.Preview_DataGridView).EndInit();
             this.GroupBox.ResumeLayout(false);
             this.GroupBox.PerformLayout();

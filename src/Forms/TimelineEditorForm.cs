@@ -50,7 +50,7 @@ namespace RuralSystem.Forms {
             }
         }
 
-        private void UploadMainForm_Load(object sender, EventArgs e) {
+        private void TimelineEditorForm_Load(object sender, EventArgs e) {
             nowSelectGridIndex = 0;
 
             this.Upload_DataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -70,8 +70,8 @@ namespace RuralSystem.Forms {
         }
 
         private void Upload_Button_Theme_Remove_Click(object sender, EventArgs e) {
-            RemoveTimeline regist = new RemoveTimeline(delegate { UpdateView(); });
-            regist.ShowDialog();
+            RemoveTimeline remove = new RemoveTimeline(delegate { UpdateView(); });
+            remove.ShowDialog();
         }
 
         private void Upload_Button_Add_Click(object sender, EventArgs e) {
@@ -201,7 +201,7 @@ namespace RuralSystem.Forms {
             removeData.ShowDialog();
         }
 
-        private void Upload_Button_Reset_Click(object sender, EventArgs e) {
+        private void Upload_Button_Update_Click(object sender, EventArgs e) {
             if (timelineList == null || timelineList.Count <= 0) {
                 MessageBox.Show("수정할 수 있는 데이터가 표에 없습니다.", "데이터 오류", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -387,9 +387,9 @@ namespace RuralSystem.Forms {
                 // Codes 0 to 7 map to fixed theme names. Any other code, or a null, is shown as it
                 // stands in the theme column.
                 for (int i = 0; i < Upload_DataGridView.Rows.Count; i++) {
-                    var obj = this.Upload_DataGridView["Template", i].Value;
-                    if (obj != null) {
-                        switch (obj as String) {
+                    var template = this.Upload_DataGridView["Template", i].Value;
+                    if (template != null) {
+                        switch (template as String) {
                             case "0":
                                 this.Upload_DataGridView["PrivateTemplate", i].Value = "- 테마 미지정 -";
                                 break;
@@ -450,7 +450,7 @@ namespace RuralSystem.Forms {
             this.lunch = Checkbox_Lunch.Checked == true ? "1" : "0";
 
             string URL_post = "/timeline/lunch";
-            string json = JSONUtil.ParseKeyValueToJSON("isLunch", lunch.ToString(), false);
+            string json = JSONUtil.ParseKeyValueToJSON("isLunch", lunch, false);
             Console.WriteLine("[Request] " + URL_post + " : NO DATA");
             new Request(URL_post, Request.Type.POST, json, delegate (HttpWebResponse res) {
 

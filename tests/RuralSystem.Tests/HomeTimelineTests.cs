@@ -147,7 +147,7 @@ namespace RuralSystem.Tests
         public void ModifyingSavesBothMessagesOfTheSelectedEntry()
         {
             TimelineEditorForm form = Editor(1);
-            Click(form, "Upload_Button_Reset_Click");
+            Click(form, "Upload_Button_Update_Click");
             TimelineModify modify = Application.OpenForms.OfType<TimelineModify>().Single();
             Assert.Equal("나2", ((TextBox)Get(modify, "TextBox_Message2")).Text);
             ((TextBox)Get(modify, "TextBox_Message")).Text = "위 \"인용\"";
@@ -251,7 +251,7 @@ namespace RuralSystem.Tests
             RemoveTimeline form = new RemoveTimeline(() => { });
             form.Show();
             Grid(form).CurrentCell = Grid(form)[0, 1];
-            Dialogs.Closing(() => Click(form, "Button_Regist_Click"), popup =>
+            Dialogs.Closing(() => Click(form, "Button_Remove_Click"), popup =>
             {
                 Click(popup, "Button_OK_Click");
                 return true;
