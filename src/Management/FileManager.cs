@@ -28,8 +28,7 @@ namespace RuralSystem.Management
             }
             // Read as UTF-8, the encoding WriteFile writes, so text outside ASCII survives a round
             // trip.
-            StreamReader ReadGradeData = new StreamReader(directory + @"\" + fileName, Encoding.UTF8);
-            return ReadGradeData;
+            return new StreamReader(directory + @"\" + fileName, Encoding.UTF8);
         }
         /// <summary>
         /// Returns false when the file could not be written.
