@@ -56,7 +56,7 @@ namespace RuralSystem
                     case HttpStatusCode.OK:
                         string data = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL} : {data}");
-                        Result result = JSONUtil.ParseJSONToString<Result>(data);
+                        Result result = JSONUtil.ParseJSONToClass<Result>(data);
                         // A refused range keeps the popup open with the server's reason.
                         if (result.result.Equals("fail"))
                         {

@@ -52,7 +52,7 @@ namespace RuralSystem.DataUtil
         }
 
 
-        public static List<T> ParseClassToJSON<T>(string jsonData, string[] token = null)
+        public static List<T> ParseJSONToList<T>(string jsonData, string[] token = null)
         {
             List<T> list = null;
             try
@@ -179,7 +179,7 @@ namespace RuralSystem.DataUtil
         }
 
         //JSON 문자열을 모델 클래스로 변환
-        public static T ParseJSONToString<T>(string jsonData)
+        public static T ParseJSONToClass<T>(string jsonData)
         {
             // Any deserialization failure gives default(T), which is null for reference types.
             try

@@ -494,7 +494,7 @@ namespace RuralSystem.Forms
                         Console.WriteLine("[Response] " + URL + ": " + json); // 리시브 된 메시지 로깅
 
                         // A null result still refreshes the grid.
-                        Result result = JSONUtil.ParseJSONToString<Result>(json);
+                        Result result = JSONUtil.ParseJSONToClass<Result>(json);
                         if (result == null)
                         {
                             UpdateView();

@@ -210,7 +210,7 @@ namespace RuralSystem.Forms
                 String data = read.ReadToEnd();
 
                 Console.WriteLine("[Response]" + URL + " : " + data);
-                Result result = JSONUtil.ParseJSONToString<Result>(data);
+                Result result = JSONUtil.ParseJSONToClass<Result>(data);
 
                 // Only an OK response resets the form. Any other status leaves the loading label
                 // showing.

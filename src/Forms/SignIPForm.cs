@@ -75,7 +75,7 @@ namespace RuralSystem.Forms
                     Console.WriteLine("[Response] " + url + " : " + resMsg);
 
                     // The server refuses a name that is already registered.
-                    Result result = JSONUtil.ParseJSONToString<Result>(resMsg);
+                    Result result = JSONUtil.ParseJSONToClass<Result>(resMsg);
                     if (result != null && "fail".Equals(result.result))
                     {
                         MessageBox.Show("기기를 등록할 수 없습니다. 이미 등록 된 이름인지 확인해 주세요.", "등록 실패", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

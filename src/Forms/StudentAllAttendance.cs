@@ -176,7 +176,7 @@ namespace RuralSystem.Forms
                 {
                     String data = new StreamReader(res.GetResponseStream()).ReadToEnd();
                     Console.WriteLine("[Response] " + URL + " : " + data);
-                    Result result = JSONUtil.ParseJSONToString<Result>(data);
+                    Result result = JSONUtil.ParseJSONToClass<Result>(data);
                     if (result.result.Equals("fail"))
                     {
                         return;

@@ -193,7 +193,7 @@ namespace RuralSystem.Forms
                     string response = streamReader.ReadToEnd();
                     Console.WriteLine("[Response] " + URL + " : " + response);
 
-                    Result result = JSONUtil.ParseJSONToString<Result>(response);
+                    Result result = JSONUtil.ParseJSONToClass<Result>(response);
 
                     if (!result.result.Equals("fail"))
                     {

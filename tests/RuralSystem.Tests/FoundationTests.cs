@@ -84,7 +84,7 @@ namespace RuralSystem.Tests
         public void JSONReadersTakeAnArrayWithNoKeyAndGiveDefaultForAKeyWithNoList()
         {
             string people = "[{\"Code\":\"1001\",\"Name\":\"김교육\"}]";
-            Assert.Equal("김교육", JSONUtil.ParseClassToJSON<Student>(people).Single().Name);
+            Assert.Equal("김교육", JSONUtil.ParseJSONToList<Student>(people).Single().Name);
             Assert.Equal("1001", JSONUtil.ParseJSONToArray<Student>(people).Single().Code);
             Assert.Null(JSONUtil.ParseJSONToObject<Result>("{\"result\":\"fail\"}", "data"));
             Assert.Null(JSONUtil.ParseJSONToObject<Result>("{\"data\":\"none\"}", "data"));

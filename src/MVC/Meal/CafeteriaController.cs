@@ -76,7 +76,7 @@ namespace RuralSystem.MVC.Meal
                     case HttpStatusCode.OK:
                         string data = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL} : {data}");
-                        Result result = JSONUtil.ParseJSONToString<Result>(data);
+                        Result result = JSONUtil.ParseJSONToClass<Result>(data);
                         cafeList = null;
                         if (!result.result.Equals("fail"))
                             cafeList = JSONUtil.ParseJSONToListObject<Cafeteria>(data, "data");

@@ -42,7 +42,7 @@ namespace RuralSystem.MVC.Students
                     case HttpStatusCode.OK:
                         string resJSON = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL} : {resJSON}");
-                        Result resultCmp = JSONUtil.ParseJSONToString<Result>(resJSON);
+                        Result resultCmp = JSONUtil.ParseJSONToClass<Result>(resJSON);
                         if (resultCmp.result.Equals("fail"))
                         {
                             view.UpdateView(null);
@@ -77,7 +77,7 @@ namespace RuralSystem.MVC.Students
                     case HttpStatusCode.OK:
                         string resJSON = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL} : {resJSON}");
-                        Result resultCmp = JSONUtil.ParseJSONToString<Result>(resJSON);
+                        Result resultCmp = JSONUtil.ParseJSONToClass<Result>(resJSON);
                         // The list is refreshed only when result is exactly "success". Any other
                         // result, including "fail", changes nothing and shows no message.
                         if (!resultCmp.result.Equals("fail") && resultCmp.result.Equals("success"))
@@ -104,7 +104,7 @@ namespace RuralSystem.MVC.Students
                     case HttpStatusCode.OK:
                         string resJSON = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL} : {resJSON}");
-                        Result resultCmp = JSONUtil.ParseJSONToString<Result>(resJSON);
+                        Result resultCmp = JSONUtil.ParseJSONToClass<Result>(resJSON);
                         if (!resultCmp.result.Equals("fail") && resultCmp.result.Equals("success"))
                         {
                             Update();

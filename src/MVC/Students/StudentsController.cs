@@ -223,7 +223,7 @@ namespace RuralSystem.MVC.Students
                         string json = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine("StudentController/Search : " + json);
 
-                        Result result = JSONUtil.ParseJSONToString<Result>(json);
+                        Result result = JSONUtil.ParseJSONToClass<Result>(json);
                         if (result.result.Equals("fail"))
                         {
                             // A failed search sets the whole list to null, so CheckList reports no
@@ -334,7 +334,7 @@ namespace RuralSystem.MVC.Students
                     case HttpStatusCode.OK:
                         string response = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine("StudentController/rfid : " + response);
-                        Result result = JSONUtil.ParseJSONToString<Result>(response);
+                        Result result = JSONUtil.ParseJSONToClass<Result>(response);
                         // A "fail" result means the card is already tied to a record; the table is
                         // then not reloaded.
                         if (result.result.Equals("fail"))

@@ -331,7 +331,7 @@ namespace RuralSystem.MVC.Trainees
                     case HttpStatusCode.OK:
                         string resData = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL}: {resData}");
-                        Result r = JSONUtil.ParseJSONToString<Result>(resData);
+                        Result r = JSONUtil.ParseJSONToClass<Result>(resData);
 
                         // A response without a result field would make r.result null and throw
                         // here.
@@ -497,7 +497,7 @@ namespace RuralSystem.MVC.Trainees
                     case HttpStatusCode.OK:
                         string resData = new StreamReader(res.GetResponseStream()).ReadToEnd();
                         Console.WriteLine($"[Response] {URL} : {resData}");
-                        Result r = JSONUtil.ParseJSONToString<Result>(resData);
+                        Result r = JSONUtil.ParseJSONToClass<Result>(resData);
                         if (r.result.Equals("fail"))
                         {
                             if (type == Type.TimeTable)
