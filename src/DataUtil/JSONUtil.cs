@@ -28,9 +28,9 @@ namespace RuralSystem.DataUtil
                 using (StreamReader file = File.OpenText(path))
                 using (JsonTextReader reader = new JsonTextReader(file))
                 {
-                    JObject o2 = (JObject)JToken.ReadFrom(reader);
-                    Console.WriteLine(o2);
-                    return o2.ToString();
+                    JObject jObject = (JObject)JToken.ReadFrom(reader);
+                    Console.WriteLine(jObject);
+                    return jObject.ToString();
                 }
             }
             catch (InvalidCastException)
@@ -40,9 +40,9 @@ namespace RuralSystem.DataUtil
                 using (StreamReader file = File.OpenText(path))
                 using (JsonTextReader reader = new JsonTextReader(file))
                 {
-                    JArray o2 = (JArray)JToken.ReadFrom(reader);
-                    Console.WriteLine(o2);
-                    return o2.ToString();
+                    JArray array = (JArray)JToken.ReadFrom(reader);
+                    Console.WriteLine(array);
+                    return array.ToString();
                 }
             }
             catch (Exception)
@@ -200,19 +200,19 @@ namespace RuralSystem.DataUtil
             }
             try
             {
-                T[] obj = null;
+                T[] array = null;
 
                 // A null or empty key reads the whole text as an array. Any other key reads the
                 // array stored under that property of the root object. Every failure returns null.
                 if (string.IsNullOrEmpty(key))
                 {
-                    obj = JsonConvert.DeserializeObject<T[]>(jsonData);
+                    array = JsonConvert.DeserializeObject<T[]>(jsonData);
                 }
                 else
                 {
-                    obj = JObject.Parse(jsonData)[key].ToObject<T[]>();
+                    array = JObject.Parse(jsonData)[key].ToObject<T[]>();
                 }
-                return obj;
+                return array;
             }
             catch (Exception)
             {
@@ -399,25 +399,25 @@ namespace RuralSystem.DataUtil
                     }
                 }
             }
-            string[][] values1 = rows.ToArray();
-            string[] values2;
+            string[][] table = rows.ToArray();
+            string[] propertyNames;
             // Without headers, the first kept row supplies the property names; with no kept row
             // there are none and the result is an empty array. The loop below starts at row 1, so
             // the first row is never written, even when headers are given.
             if (headers == null)
             {
-                values2 = new string[values1.Length == 0 ? 0 : values1[0].Length];
-                for (int i = 0; i < values2.Length; i++)
+                propertyNames = new string[table.Length == 0 ? 0 : table[0].Length];
+                for (int i = 0; i < propertyNames.Length; i++)
                 {
-                    values2[i] = values1[0][i];
+                    propertyNames[i] = table[0][i];
                 }
             }
             else
             {
-                values2 = headers;
-                for (int i = 0; i < values2.Length; i++)
+                propertyNames = headers;
+                for (int i = 0; i < propertyNames.Length; i++)
                 {
-                    Console.WriteLine(values2[i]);
+                    Console.WriteLine(propertyNames[i]);
                 }
             }
 
@@ -429,12 +429,12 @@ namespace RuralSystem.DataUtil
 
             try
             {
-                for (int i = 1; i < values1.Length; i++)
+                for (int i = 1; i < table.Length; i++)
                 {
                     json = json + front + "\t{\n";
-                    for (int j = 0; j < values1[i].Length; j++)
+                    for (int j = 0; j < table[i].Length; j++)
                     {
-                        dynamic val = values1[i][j];
+                        dynamic val = table[i][j];
                         if(val is int)
                         {
                             val = int.Parse(val.ToString());
@@ -461,12 +461,12 @@ namespace RuralSystem.DataUtil
                             val = JsonConvert.ToString((string)val);
                             
                         }
-                        // A row with more fields than there are header names indexes past values2.
+                        // A row with more fields than there are header names indexes past propertyNames.
                         // The IndexOutOfRangeException is caught below and shown to the user as a
                         // warning.
-                        json = json + front + "\t\t" + JsonConvert.ToString(values2[j]) + ":" + val;
+                        json = json + front + "\t\t" + JsonConvert.ToString(propertyNames[j]) + ":" + val;
                         
-                        if(j+1 < values1[i].Length)
+                        if(j+1 < table[i].Length)
                         {
                             json += ",\n";
                         }
@@ -476,7 +476,7 @@ namespace RuralSystem.DataUtil
                         }
                     }
                     json = json + front +"\t}";
-                    if (i + 1 < values1.Length)
+                    if (i + 1 < table.Length)
                     {
                         json += ",\n";
                     }
