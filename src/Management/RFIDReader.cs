@@ -96,14 +96,14 @@ namespace RuralSystem.Management
             // Show available COM ports
             Console.WriteLine("Available Ports:");
             int count = 0;
-            string[] tmp = new string[SerialPort.GetPortNames().Length];
+            string[] portNames = new string[SerialPort.GetPortNames().Length];
             foreach (string s in SerialPort.GetPortNames())
             {
                 Console.WriteLine("   {0}", s);
-                tmp[count++] = s;
+                portNames[count++] = s;
             }
             Console.Write("Enter COM port value (Default: {0}): ", defaultPortName);
-            portName = tmp.Length > 0 ? tmp[0] : "";
+            portName = portNames.Length > 0 ? portNames[0] : "";
             if (portName == "" || !(portName.ToUpper()).StartsWith("COM"))
             {
                 portName = defaultPortName;
