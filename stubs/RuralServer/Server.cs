@@ -1,6 +1,6 @@
 // Stand-in for the RuralSystem server, which is not part of this code: a small HTTP/1.1 server
 // on 127.0.0.1 that keeps all data in memory and does the work of each call the client makes.
-// Each path is a method marked [Route]; the area files (Home.cs, People.cs, ...) add theirs.
+// Each path is a method marked [Route]; the area files (Hardware.cs, People.cs, ...) add theirs.
 using System;
 using System.Collections.Generic;
 using System.IO;
